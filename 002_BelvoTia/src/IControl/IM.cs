@@ -1,0 +1,10 @@
+namespace BelvoTia.IControl
+{
+    /// <summary>
+    /// Holds no state or behaviour.
+    /// </summary>
+    public class IM
+    {
+        public IM() { }
+    }
+}
