@@ -62,7 +62,7 @@ namespace AldaDex.FrmPart
             }
             set
             {
-                BcUserInfo.Visible = false;
+                BcUserInfo.Visible = value;
             }
         }
 

@@ -70,10 +70,6 @@ namespace AldaDex.FrmPart
 
                 }
             };
-            //获取客服信息
-            GetCustomer();
-            //更新线程启动
-            UpDateThread(); 
         }
         /// <summary>
         /// 加载时事件
@@ -82,9 +78,13 @@ namespace AldaDex.FrmPart
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            // Sign-in starts only after the form is loaded, so its Invoke call has a window handle
-            // to marshal to.
+            // Sign-in, the customer info and the update check start only after the form is loaded,
+            // so their Invoke calls have a window handle to marshal to.
             IsLogin();
+            //获取客服信息
+            GetCustomer();
+            //更新线程启动
+            UpDateThread(); 
         }
         /// <summary>
         /// 判断是否登录，为登录则进行登录操作

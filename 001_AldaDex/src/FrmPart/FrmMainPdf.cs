@@ -261,15 +261,14 @@ namespace AldaDex.FrmPart
             }
             if (IoHelper.GetFileSize(fileName) == 0)
             {
-                // Only the part after the last backslash is shown. "C:\a\b.pdf" shows "b.pdf", and
-                // a path without a backslash shows in full.
-                BelvoTiaMessageBox.Show("提示", string.Format("请检查文件：\r\n【{0}】\r\n是否是有效文件或是否已损坏！", fileName.Substring(fileName.LastIndexOf('\\') + 1)), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // Only the file name is shown: "C:\a\b.pdf" shows "b.pdf".
+                BelvoTiaMessageBox.Show("提示", string.Format("请检查文件：\r\n【{0}】\r\n是否是有效文件或是否已损坏！", Path.GetFileName(fileName)), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             //检查文件是否被使用
             if (IoHelper.IsFileInUse(fileName))
             {
-                BelvoTiaMessageBox.Show("提示", string.Format("请检查文件：\r\n【{0}】\r\n是否被其他程序占用！", fileName.Substring(fileName.LastIndexOf('\\') + 1)), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                BelvoTiaMessageBox.Show("提示", string.Format("请检查文件：\r\n【{0}】\r\n是否被其他程序占用！", Path.GetFileName(fileName)), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -292,7 +291,7 @@ namespace AldaDex.FrmPart
             row.Cells.Add(new DSkinGridListCell() { Value = (GridFileList.Rows.Count + 1), Template = typeof(QFileLabel) });
 
             //文件名称
-            row.Cells.Add(new DSkinGridListCell() { Value = fileName.Substring(fileName.LastIndexOf('\\') + 1), Template = typeof(QFileNameItem) });
+            row.Cells.Add(new DSkinGridListCell() { Value = Path.GetFileName(fileName), Template = typeof(QFileNameItem) });
 
             //文件页码范围的显示样式换为 Label
             row.Cells.Add(new DSkinGridListCell() { Value = model.PageCount, Template = typeof(QFilePageCount) });
@@ -382,16 +381,16 @@ namespace AldaDex.FrmPart
             model.ToFileExis = GetFileExis(fileType);
 
             //要生成的文件名格式
-            string fileName = model.Filename.Substring(model.Filename.LastIndexOf('\\') + 1).ToUpper().Replace(".PDF", GetFileExis(model.ToFileExis));
+            string fileName = Path.GetFileNameWithoutExtension(model.Filename) + GetFileExis(model.ToFileExis);
 
             //生成文件名并设定输出文件的文件夹
-            model.OutFileName = string.Format("{0}\\{1}", RbCustomFolder.Checked ? TxtDirectoryPath.Text : model.Filename.Substring(0, model.Filename.LastIndexOf('\\')), fileName);
+            model.OutFileName = Path.Combine(RbCustomFolder.Checked ? TxtDirectoryPath.Text : Path.GetDirectoryName(model.Filename), fileName);
 
             //设置临时输出目录
             if (fileType == "文件转图片")
             {
                 //判断图片文件是否已存在如果存在则删除
-                model.OutFileName = IoHelper.GetOutDr(model.OutFileName) + "\\";
+                model.OutFileName = IoHelper.GetOutDr(model.OutFileName) + Path.DirectorySeparatorChar;
             }
             else
             {
@@ -488,6 +487,9 @@ namespace AldaDex.FrmPart
             QFileModel model = GridFileList.SelectedItem.Tag as QFileModel;
             // Dispatch is by the visible menu text, so renaming a menu item's text silently
             // disables its case.
+            // The 转换为… entries open the queue for the selected row as 开始转换 does.
+            if (menu.Text.StartsWith("转换为"))
+                QueueManager.PdfQueueCount = this.GridFileList.Rows.IndexOf(GridFileList.SelectedItem) + QueueManager.MaxQueueCount;
             switch (menu.Text)
             {
                 case "开始转换":
@@ -605,7 +607,7 @@ namespace AldaDex.FrmPart
                         // Order matters. The menu item is selected first, because StartChanged
                         // reads the selected caption to pick the output type. Unlike 开始转换, these
                         // entries skip the page-count and password checks and start no watcher
-                        // thread.
+                        // thread; the queue counter is set above the switch.
                         iMenuList1.MenuItems[0].IsSelected = true;
                         PnlChangedType();
                         this.StartChanged(GridFileList.SelectedItem);

@@ -258,13 +258,13 @@ namespace AldaDex.FrmPart
             // Empty files are rejected with a message instead of being listed.
             if (IoHelper.GetFileSize(fileName) == 0)
             {
-                BelvoTiaMessageBox.Show("提示", string.Format("请检查文件：\r\n【{0}】\r\n是否是有效文件或是否已损坏！", fileName.Substring(fileName.LastIndexOf('\\') + 1)), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                BelvoTiaMessageBox.Show("提示", string.Format("请检查文件：\r\n【{0}】\r\n是否是有效文件或是否已损坏！", Path.GetFileName(fileName)), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
             if (IoHelper.IsFileInUse(fileName))
             {
-                BelvoTiaMessageBox.Show("提示", string.Format("请检查文件：\r\n【{0}】\r\n是否被其他程序占用！", fileName.Substring(fileName.LastIndexOf('\\') + 1)), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                BelvoTiaMessageBox.Show("提示", string.Format("请检查文件：\r\n【{0}】\r\n是否被其他程序占用！", Path.GetFileName(fileName)), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -280,7 +280,7 @@ namespace AldaDex.FrmPart
             DSkinGridListRow qRow = new DSkinGridListRow() { Height = 43 };
             // This is the 1-based row number; RemoveRowItem renumbers after a delete.
             qRow.Cells.Add(new DSkinGridListCell() { Value = (GridFileList.Rows.Count + 1), Template = typeof(QFileLabel) });
-            qRow.Cells.Add(new DSkinGridListCell() { Value = fileName.Substring(fileName.LastIndexOf('\\') + 1), Template = typeof(QFileNameItem) });
+            qRow.Cells.Add(new DSkinGridListCell() { Value = Path.GetFileName(fileName), Template = typeof(QFileNameItem) });
             qRow.Cells.Add(new DSkinGridListCell() { Value = IoHelper.CountSize(fileName), Template = typeof(QFileLabel) });
             qRow.Cells.Add(new DSkinGridListCell() { Value = qFile.PageCount, Template = typeof(QFilePageCount) });
             qRow.Cells.Add(new DSkinGridListCell() { Value = string.Format("页码"), Template = typeof(QFilePageChoice) });
@@ -365,7 +365,7 @@ namespace AldaDex.FrmPart
             // The output path is the chosen folder (the custom folder or the source file's own
             // folder) plus the source name with a .pdf extension. For example, "C:\docs\a.PDF" in
             // its own folder gives "C:\docs\a.pdf".
-            var outName = string.Format("{0}\\{1}", RbCustomFolder.Checked ? TxtDirectoryPath.Text : qFile.Filename.Substring(0, qFile.Filename.LastIndexOf('\\')), string.Format("{0}.pdf", Path.GetFileNameWithoutExtension(qFile.Filename)));
+            var outName = Path.Combine(RbCustomFolder.Checked ? TxtDirectoryPath.Text : Path.GetDirectoryName(qFile.Filename), string.Format("{0}.pdf", Path.GetFileNameWithoutExtension(qFile.Filename)));
             if (menuName == "PDF分割" || menuName == "PDF图片提取")
             {
                 // Split and image extraction write into a folder, so the ".pdf" is cut off first:
@@ -1083,7 +1083,7 @@ namespace AldaDex.FrmPart
                     if (outFile == "")
                     {
                         outFile = "合并Pdf.pdf";
-                        outFile = string.Format("{0}\\{1}", RbCustomFolder.Checked ? TxtDirectoryPath.Text : qFile.Filename.Substring(0, qFile.Filename.LastIndexOf('\\')), outFile);
+                        outFile = Path.Combine(RbCustomFolder.Checked ? TxtDirectoryPath.Text : Path.GetDirectoryName(qFile.Filename), outFile);
                         outFile = IoHelper.GetOutFile(outFile);
 
                     }

@@ -21,7 +21,7 @@ namespace AldaDex.QData
         /// </summary>
         public static void GetSystemConfig()
         {
-            string path = System.Windows.Forms.Application.StartupPath + "\\Config\\SystemConfig.xml";
+            string path = Path.Combine(System.Windows.Forms.Application.StartupPath, "Config", "SystemConfig.xml");
 
             if (File.Exists(path))
             {
@@ -52,7 +52,7 @@ namespace AldaDex.QData
         /// </summary>
         public static void SaveSystemConfig()
         {
-            string configDir = System.Windows.Forms.Application.StartupPath + "\\Config\\";
+            string configDir = Path.Combine(System.Windows.Forms.Application.StartupPath, "Config");
             string fileNm = "SystemConfig";
             if (!Directory.Exists(configDir))
             {

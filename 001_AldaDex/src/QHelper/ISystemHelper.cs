@@ -17,7 +17,8 @@ namespace AldaDex.QHelper
         /// </summary>
         public static WindowsVision GetOSystem()
         {
-
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                return WindowsVision.None;
             switch (System.Environment.OSVersion.Version.Major + "." + Environment.OSVersion.Version.Minor)
             {
                 case "5.0":

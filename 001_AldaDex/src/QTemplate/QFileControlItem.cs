@@ -124,8 +124,11 @@ namespace AldaDex.QTemplate
                             if (Directory.Exists(fileDir))
                             {
                                 // The /select switch makes Explorer open the containing folder
-                                // with the file highlighted.
-                                Process.Start("explorer.exe", "/select," + item.Filename);
+                                // with the file highlighted; other systems open the folder.
+                                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                                    Process.Start("explorer.exe", "/select," + item.Filename);
+                                else
+                                    Process.Start(fileDir);
                             }
                             else
                             {
@@ -148,7 +151,10 @@ namespace AldaDex.QTemplate
                                 string outFileDir = Path.GetDirectoryName(item.OutFileName);
                                 if (Directory.Exists(outFileDir))
                                 {
-                                    Process.Start("explorer.exe", "/select," + item.OutFileName);
+                                    if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                                        Process.Start("explorer.exe", "/select," + item.OutFileName);
+                                    else
+                                        Process.Start(outFileDir);
                                 }
                                 else
                                 {

@@ -306,7 +306,7 @@ namespace AldaDex.QTemplate
 
 
            //判断是否有需要创建的文件夹
-            string paths = qPdfFileModel.OutFileName.Substring(0, qPdfFileModel.OutFileName.LastIndexOf('\\') + 1);
+            string paths = qPdfFileModel.OutFileName.Substring(0, qPdfFileModel.OutFileName.LastIndexOf(Path.DirectorySeparatorChar) + 1);
             if (!Directory.Exists(paths))
             {
                 Directory.CreateDirectory(paths);
@@ -547,7 +547,7 @@ namespace AldaDex.QTemplate
             }
 
             //判断是否有需要创建的文件夹
-            string paths = qPdfFileModel.OutFileName.Substring(0, qPdfFileModel.OutFileName.LastIndexOf('\\') + 1);
+            string paths = qPdfFileModel.OutFileName.Substring(0, qPdfFileModel.OutFileName.LastIndexOf(Path.DirectorySeparatorChar) + 1);
             if (!Directory.Exists(paths))
             {
                 Directory.CreateDirectory(paths);
@@ -991,11 +991,11 @@ namespace AldaDex.QTemplate
                         // the row ends as an Error with a blank label.
                         if (qPdfFileModel.Compress == CompressType.Routine)
                         {
-                            state = OutMsg(compress.CompressionPdfAS(qPdfFileModel.Filename, qPdfFileModel.OutFileName, qPdfFileModel.CompressDefinition, qPdfFileModel.SetPdfPassword));
+                            state = OutMsg(compress.CompressionPdf(qPdfFileModel.Filename, qPdfFileModel.OutFileName, qPdfFileModel.SetPdfPassword));
                         }
                         else if (qPdfFileModel.Compress == CompressType.Senior)
                         {
-                            state = OutMsg(compress.CompressionPdf(qPdfFileModel.Filename, qPdfFileModel.OutFileName, qPdfFileModel.SetPdfPassword));
+                            state = OutMsg(compress.CompressionPdfAS(qPdfFileModel.Filename, qPdfFileModel.OutFileName, qPdfFileModel.CompressDefinition, qPdfFileModel.SetPdfPassword));
                         }
                         break;
                 }
@@ -1134,7 +1134,7 @@ namespace AldaDex.QTemplate
             LblStartEnd.ForeColor = Color.FromArgb(0, 163, 234);
 
             //判断是否有需要创建的文件夹
-            string path = qPdfFileModel.OutFileName.Substring(0, qPdfFileModel.OutFileName.LastIndexOf('\\') + 1);
+            string path = qPdfFileModel.OutFileName.Substring(0, qPdfFileModel.OutFileName.LastIndexOf(Path.DirectorySeparatorChar) + 1);
             if (!Directory.Exists(path))
             {
                 Directory.CreateDirectory(path);

@@ -77,6 +77,10 @@ namespace BelvoTia.IControl
     public enum StrockState
     {
         Open = 1,
-        Close = 2
+        Close = 2,
+        /// <summary>
+        /// Older name of Close, kept for designer code that still writes it.
+        /// </summary>
+        HalfToFull = Close
     }
 }

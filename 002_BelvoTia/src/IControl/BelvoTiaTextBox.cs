@@ -8,17 +8,19 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-public enum TextType
-{ 
-    None,
-    Name,
-    Password,
-    CN,
-    EN,
-    Number
-}
 namespace BelvoTia.IControl
 {
+    public enum TextType
+    {
+        None,
+        General,
+        Default,
+        Name,
+        Password,
+        CN,
+        EN,
+        Number
+    }
     /// <summary>
     /// User control that wraps a borderless DSkinTextBox. Settings are kept in fields so that a
     /// rebuilt inner box gets them back.

@@ -490,7 +490,6 @@ namespace BelvoTia.IControl
                         this.duiPictureBox1.BackgroundImage = SelectedHeadImage;
                         this.MenuTitle.HoverColor = this.MenuTitle.PressColor = this.MenuTitle.BaseColor = SelectedColor;
                         this.MenuTitle.ForeColor = FontNormalColor;
-                        this.duiPictureBox1.BackgroundImage = HeadImage;
                         MenuTitle.Borders.LeftColor = HostMenuList.SelectedLeftColor;
                         // Selecting a title clears the selection and sub-item selection of every
                         // other entry. Every item in the host list is cast to IBootStrapItem, so

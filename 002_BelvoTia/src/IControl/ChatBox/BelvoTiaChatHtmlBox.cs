@@ -5,8 +5,6 @@ using System.Collections.Generic;
 
 using DSkin.Controls;
 using DSkin;
-using DSkin.Core;
-using DSkin.TaskDialog;
 
 /// <summary>
 /// 聊天窗体对话记录HTML框
