@@ -200,7 +200,7 @@ namespace Tests
                 + "<img src=\"pic.png\" width=\"40\" height=\"20\"><script>var hidden = 1;</script></body></html>");
             Assert.Equal(DocErr.Finish, PdfVisionTools.ConvertHTMLstringPDF(html, pdf));
             string text = Assert.Single(Pages(pdf));
-            Assert.Equal("标题 Heading段落 paragraph 粗体• 项目一 item one1. first名称Qty苹果42", text);
+            Assert.Equal("标题 Heading段落 paragraph 粗体● 项目一 item one1. first名称Qty苹果42", text);
             using (var doc = UglyToad.PdfPig.PdfDocument.Open(pdf))
                 Assert.Single(doc.GetPage(1).GetImages());
         }

@@ -289,7 +289,7 @@ namespace Geeky_PdfClass
                 {
                     Flush(writer, runs);
                     bool numbered = n.ParentNode?.Name == "ol";
-                    string mark = numbered ? (n.ParentNode.Elements("li").ToList().IndexOf(n) + 1) + ". " : "• ";
+                    string mark = numbered ? (n.ParentNode.Elements("li").ToList().IndexOf(n) + 1) + ". " : "● ";
                     runs.Add(new PdfFlowWriter.Run(mark, PdfFlowWriter.BodySize, bold));
                     Walk(writer, dir, n, runs, bold, pre);
                     Flush(writer, runs);

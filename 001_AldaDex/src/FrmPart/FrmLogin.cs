@@ -82,7 +82,7 @@ namespace AldaDex.FrmPart
                 {
                     // The same result goes into both UserInfoConfig and VipClass.MyInfo; null
                     // means the service found no match and is handled like No_Register.
-                    GarbeVel.VipClass.MyInfo = UserInfoConfigHelper.UserInfoConfig = Login.UserLogin(this.TxtUserName.Text, this.TxtPassword.Text, ISystemHelper.GetMacAddress());
+                    Geeky_PdfClass.VipClass.MyInfo = UserInfoConfigHelper.UserInfoConfig = Login.UserLogin(this.TxtUserName.Text, this.TxtPassword.Text, ISystemHelper.GetMacAddress());
                     if (UserInfoConfigHelper.UserInfoConfig != null)
                     {
                         if (UserInfoConfigHelper.UserInfoConfig.LoginState == LoginStateenum.No_Register)
@@ -169,7 +169,7 @@ namespace AldaDex.FrmPart
         {
             // Clears both user holders so the caller sees no signed-in user after Cancel.
             UserInfoConfigHelper.UserInfoConfig = null;
-            GarbeVel.VipClass.MyInfo = null;
+            Geeky_PdfClass.VipClass.MyInfo = null;
             base.CloseForm(DialogResult.Cancel);
         }
 

@@ -6,7 +6,6 @@ using AldaDex.QData;
 using AldaDex.QHelper;
 using ServiceComponents;
 using ServiceComponents.Model;
-using AldaDex.QOperate;
 using DSkin.Forms;
 using System.IO;
 using AldaDex.Properties;
@@ -14,8 +13,6 @@ using Geeky_PdfClass;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using AldaDex.QControl;
-using AldaDex.Forms.Parent;
-using AldaDex.Forms;
 
 namespace AldaDex.FrmPart
 {

@@ -11,7 +11,6 @@ using AldaDex.QHelper;
 using AldaDex.QModel;
 using AldaDex.QTemplate;
 using BelvoTia.IControl;
-using PdfClass;
 
 namespace AldaDex.FrmPart
 {

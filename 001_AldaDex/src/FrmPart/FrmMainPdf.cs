@@ -16,7 +16,6 @@ using AldaDex.QData;
 using AldaDex.QControl;
 using BelvoTia.IHelper;
 using System.IO;
-using ServiceComponents.DataAccess;
 
 namespace AldaDex.FrmPart
 {

@@ -1059,7 +1059,7 @@ namespace AldaDex.FrmPart
             this.TxtDirectoryPath.TextForeColor = System.Drawing.Color.Black;
             this.TxtDirectoryPath.TextInfo = "";
             this.TxtDirectoryPath.TextPadding = new System.Windows.Forms.Padding(6, 3, 6, 3);
-            this.TxtDirectoryPath.TextType = TextType.None;
+            this.TxtDirectoryPath.TextType = BelvoTia.IControl.TextType.None;
             this.TxtDirectoryPath.UnFocusedBorderColor = System.Drawing.Color.FromArgb(194, 195, 195);
             this.TxtDirectoryPath.WaterColor = System.Drawing.Color.FromArgb(194, 195, 195);
             this.TxtDirectoryPath.WaterFont = new System.Drawing.Font("微软雅黑", 9F);

@@ -4,7 +4,7 @@ using AldaDex.QData;
 using AldaDex.QHelper;
 using AldaDex.QModel;
 using AldaDex.QTemplate;
-using Welribex_PdfClass;
+using Geeky_PdfClass;
 using BelvoTia.IControl;
 using BelvoTia.IModel;
 using System;
@@ -616,7 +616,7 @@ namespace AldaDex.FrmPart
                                 value.Value = string.IsNullOrEmpty(frm.Password) ? "设置密码" : "已设置密码";
                                 // The page count is only read once the password opens the file; on
                                 // failure PageCount keeps its old value.
-                                var isok = Welribex_PdfClass.GPdfFocusTools.AcPassrow(qFile.Filename, qFile.SetPdfPassword);
+                                var isok = Geeky_PdfClass.GPdfFocusTools.AcPassrow(qFile.Filename, qFile.SetPdfPassword);
                                 if (isok) qFile.PageCount = GPdfFocusTools.GetPageCount(qFile.Filename, qFile.SetPdfPassword);
                                 else
                                 {
@@ -1036,7 +1036,7 @@ namespace AldaDex.FrmPart
         /// <returns></returns>
         public bool StartMergePdfChanged()
         {
-            List<Welribex_PdfClass.CombinePDFinfo> infos = new List<Welribex_PdfClass.CombinePDFinfo>();
+            List<Geeky_PdfClass.CombinePDFinfo> infos = new List<Geeky_PdfClass.CombinePDFinfo>();
             for (int i = 0; i < GridFileList.Rows.Count; i++)
             {
                 if (!GridFileList.Rows[i].RowControl.Visible) continue;

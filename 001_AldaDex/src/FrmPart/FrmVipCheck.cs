@@ -1,9 +1,7 @@
 using DSkin.Controls;
 using DSkin.DirectUI;
-using DSkin.Messages;
 using AldaDex.Properties;
 using AldaDex.QData;
-using AldaDex.QFrm;
 using AldaDex.QTemplate;
 using ServiceComponents;
 using ServiceComponents.Model;

@@ -179,7 +179,7 @@ namespace AldaDex.QControl
         bool isDown = false;
         public void DoUp()
         {
-            BtnPic.Image = PicHead.BlendBitmap(Color.White, 255);
+            BtnPic.Image = BitMapHelper.BlendBitmap(PicHead, Color.White, 255);
             BtnPic.ButtonBorderColor = Color.White;
             LblCaption.ForeColor = Color.White;
             LblInfo.ForeColor = Color.White;

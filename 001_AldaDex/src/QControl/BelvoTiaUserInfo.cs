@@ -2,7 +2,7 @@ using DSkin.Controls;
 using DSkin.DirectUI;
 using DSkin.DirectUI.Transform;
 using AldaDex.FrmPart;
-using AldaDex.FrmPart.FrmLogin;
+using static AldaDex.FrmPart.FrmLogin;
 using AldaDex.Properties;
 using AldaDex.QData;
 using AldaDex.QHelper;
@@ -136,7 +136,7 @@ namespace AldaDex.QControl
             // Keeps polling every 10 ms, with no limit, while the shared plan list is null or
             // empty, and swallows each fetch error. The thread is a background thread, so it does
             // not keep the process alive at exit.
-            Thread thread = new Thread(delegate
+            Thread thread = new Thread(delegate ()
             {
                 try
                 {
@@ -176,7 +176,7 @@ namespace AldaDex.QControl
                 OnBack(null);
                 return;
             }
-            Thread thread = new Thread(delegate
+            Thread thread = new Thread(delegate ()
             {
                 try
                 {

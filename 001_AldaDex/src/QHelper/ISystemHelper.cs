@@ -1,5 +1,4 @@
 using System;
-using System.Management;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
 using Microsoft.Win32;

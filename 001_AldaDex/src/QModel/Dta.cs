@@ -15,7 +15,12 @@ namespace AldaDex.QModel
         /// <summary>
         /// 转换失败
         /// </summary>
-        Error
+        Error,
+
+        /// <summary>
+        /// 非VIP
+        /// </summary>
+        NoVip
     }
 
     public enum ChangedState

@@ -6,7 +6,6 @@ using DSkin.DirectUI;
 using DSkin.Controls;
 using AldaDex.QHelper;
 using AldaDex.QModel;
-using AldaDex.QTemplate.QPicker;
 
 namespace AldaDex.QTemplate
 {

@@ -1,5 +1,4 @@
 using DSkin.Controls;
-using DSkin.Diagnostics;
 using DSkin.DirectUI;
 using AldaDex.QModel;
 using Geeky_PdfClass;

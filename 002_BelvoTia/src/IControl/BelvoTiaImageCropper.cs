@@ -153,6 +153,9 @@ namespace BelvoTia.IControl
         /// </summary>
         public void GetImage()
         {
+            // Mono's Clone returns a 0x0 bitmap for an empty selection instead of throwing, so
+            // the empty case is skipped here as well.
+            if (_selectImageRect.IsEmpty) return;
             try
             {
                 Graphics gr = pMiddle.CreateGraphics();
@@ -355,6 +358,11 @@ namespace BelvoTia.IControl
                     right = point.X;
                     top = point.Y;
                     break;
+                case SizeGrip.None:
+                    // A drag that starts outside the selection draws a new one from the press
+                    // point, so the press point is kept.
+                    SelectImageRect = GetSelectImageRect(point);
+                    return;
             }
 
             // Resizing rebuilds from the edges, so dragging past the opposite edge gives a

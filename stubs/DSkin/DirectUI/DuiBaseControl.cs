@@ -131,7 +131,8 @@ namespace DSkin.DirectUI
         private void ApplyAnchors(Size oldSize)
         {
             int dx = bounds.Width - oldSize.Width, dy = bounds.Height - oldSize.Height;
-            if (controls == null || (dx == 0 && dy == 0)) return;
+            // As in WinForms designer code: a resize while layout is suspended keeps the children where they are.
+            if (controls == null || (dx == 0 && dy == 0) || layoutSuspend > 0) return;
             inLayout = true;
             try
             {
@@ -430,8 +431,15 @@ namespace DSkin.DirectUI
         }
         #endregion
 
+        /// <summary>Leaves the parent and disposes the children.</summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && !IsDisposed)
+            {
+                IsDisposed = true;
+                ParentElement?.Controls.Remove(this);
+                if (controls != null) foreach (var c in controls.ToArray()) c.Dispose();
+            }
             IsDisposed = true;
             base.Dispose(disposing);
         }

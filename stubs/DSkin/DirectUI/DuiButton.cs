@@ -33,12 +33,18 @@ namespace DSkin.DirectUI
         protected override void OnMouseDown(DuiMouseEventArgs e) { down = true; Invalidate(); base.OnMouseDown(e); }
         protected override void OnMouseUp(DuiMouseEventArgs e) { down = false; Invalidate(); base.OnMouseUp(e); }
 
+        /// <summary>Fills with Normal/Hover/PressedBrush when one is set (in Grid/DSkinGridList.Brushes.cs).</summary>
+        partial void PaintBrush(Graphics g, bool hover, bool down, ref bool painted);
+
         protected override void OnPaintBackground(PaintEventArgs e)
         {
             base.OnPaintBackground(e);
             var g = e.Graphics;
             var r = new Rectangle(0, 0, Width - 1, Height - 1);
-            if (IsPureColor)
+            bool painted = false;
+            PaintBrush(g, hover, down, ref painted);
+            if (painted) { }
+            else if (IsPureColor)
             {
                 var c = down ? PressColor : hover ? HoverColor : BaseColor;
                 var sm = g.SmoothingMode;

@@ -35,6 +35,7 @@ namespace DSkin.DirectUI
             owner.MouseDoubleClick += (s, e) => Bubble(HitTest(e.Location), e, (c, a) => c.RaiseMouseDoubleClick(a));
             owner.MouseLeave += (s, e) => { if (pressed == null) SetHovered(null, Point.Empty); };
             owner.MouseWheel += OwnerMouseWheel;
+            WheelFilter.Register(this);
         }
 
         public DuiBaseControl Root { get; }
@@ -136,7 +137,21 @@ namespace DSkin.DirectUI
             {
                 toolTipText = tip;
                 if (toolTip == null && tip != null) toolTip = new ToolTip();
-                toolTip?.SetToolTip(Owner, tip);
+                toolTip?.Hide(Owner);
+                if (tip != null)
+                {
+                    // Shown after a short rest, below the mouse, while the same element is hovered.
+                    var t = new Timer { Interval = 500 };
+                    t.Tick += (s, e) =>
+                    {
+                        t.Stop();
+                        t.Dispose();
+                        if (toolTipText != tip || Owner.IsDisposed || !Owner.IsHandleCreated) return;
+                        var p = Owner.PointToClient(Control.MousePosition);
+                        toolTip.Show(tip, Owner, p.X, p.Y + 20, 5000);
+                    };
+                    t.Start();
+                }
             }
             if (cur != null)
             {
@@ -178,10 +193,62 @@ namespace DSkin.DirectUI
             if (InTree(hit) || hit == null) SetHovered(hit, e.Location);
         }
 
-        private void OwnerMouseWheel(object sender, MouseEventArgs e)
+        private void OwnerMouseWheel(object sender, MouseEventArgs e) => Wheel(e.Location, e.Delta);
+
+        private bool Wheel(Point p, int delta)
         {
-            for (var c = HitTest(e.Location); c != null; c = c.ParentElement)
-                if (c.HandleWheel(e.Delta)) { SetHovered(HitTest(e.Location), e.Location); break; }
+            for (var c = HitTest(p); c != null; c = c.ParentElement)
+                if (c.HandleWheel(delta)) { SetHovered(HitTest(p), p); return true; }
+            return false;
+        }
+
+        /// <summary>
+        /// The wheel message goes to the focused control; this filter gives it to the element list under the
+        /// mouse instead, so lists scroll without being clicked first.
+        /// </summary>
+        private sealed class WheelFilter : IMessageFilter
+        {
+            private static readonly List<WeakReference> hosts = new List<WeakReference>();
+            private static bool installed;
+
+            public static void Register(DuiHost host)
+            {
+                lock (hosts)
+                {
+                    hosts.Add(new WeakReference(host));
+                    if (installed) return;
+                    installed = true;
+                }
+                Application.AddMessageFilter(new WheelFilter());
+            }
+
+            public bool PreFilterMessage(ref Message m)
+            {
+                if (m.Msg != 0x020A) return false; // WM_MOUSEWHEEL
+                int delta = (short)((long)m.WParam >> 16);
+                var screen = Control.MousePosition;
+                DuiHost best = null;
+                lock (hosts)
+                {
+                    hosts.RemoveAll(w => !w.IsAlive);
+                    foreach (var w in hosts)
+                    {
+                        var h = (DuiHost)w.Target;
+                        var o = h?.Owner;
+                        if (o == null || o.IsDisposed || !o.IsHandleCreated || !o.Visible) continue;
+                        if (Form.ActiveForm != null && o.FindForm() != Form.ActiveForm) continue;
+                        if (!o.RectangleToScreen(o.ClientRectangle).Contains(screen)) continue;
+                        if (best == null || IsAncestor(best.Owner, o)) best = h;
+                    }
+                }
+                return best != null && best.Wheel(best.Owner.PointToClient(screen), delta);
+            }
+
+            private static bool IsAncestor(Control a, Control b)
+            {
+                for (var c = b.Parent; c != null; c = c.Parent) if (c == a) return true;
+                return false;
+            }
         }
     }
 }

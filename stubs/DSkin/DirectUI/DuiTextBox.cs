@@ -12,6 +12,7 @@ namespace DSkin.DirectUI
         private TextBox editor;
         private int maxLength = 32767, selStart, selLength;
         private HorizontalAlignment textAlign;
+        private bool selSet;
 
         public DuiTextBox()
         {
@@ -25,7 +26,7 @@ namespace DSkin.DirectUI
         public HorizontalAlignment TextAlign { get => textAlign; set { textAlign = value; Invalidate(); } }
         public int MaxLength { get => maxLength; set { maxLength = value; if (editor != null) editor.MaxLength = value; } }
         public int CaretIndex => editor != null ? editor.SelectionStart : selStart;
-        public int SelectionStart { get => editor?.SelectionStart ?? selStart; set { selStart = value; if (editor != null) editor.SelectionStart = value; } }
+        public int SelectionStart { get => editor?.SelectionStart ?? selStart; set { selStart = value; selSet = true; if (editor != null) editor.SelectionStart = value; } }
         public int SelectionLength { get => editor?.SelectionLength ?? selLength; set { selLength = value; if (editor != null) editor.SelectionLength = value; } }
         public bool Focused => editor != null;
         public event EventHandler FocusedChanged;
@@ -78,8 +79,10 @@ namespace DSkin.DirectUI
             owner.Controls.Add(editor);
             editor.BringToFront();
             editor.Focus();
-            editor.SelectionStart = Math.Min(selStart, editor.TextLength);
-            editor.SelectionLength = selLength;
+            // The caret goes to the end unless a selection was set beforehand.
+            editor.SelectionStart = selSet ? Math.Min(selStart, editor.TextLength) : editor.TextLength;
+            editor.SelectionLength = selSet ? selLength : 0;
+            selSet = false;
             Invalidate();
             FocusedChanged?.Invoke(this, EventArgs.Empty);
         }
@@ -91,6 +94,7 @@ namespace DSkin.DirectUI
             Text = ed.Text;
             selStart = ed.SelectionStart;
             selLength = 0;
+            selSet = false;
             editor = null;
             ed.Parent?.Controls.Remove(ed);
             ed.Dispose();

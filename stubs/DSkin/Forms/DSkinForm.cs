@@ -2,7 +2,6 @@
 // (background, icon, text), caption buttons, dragging by the caption, paint hooks and animations.
 // Shadows, rounded corners and layered rendering are cosmetic: their values are only kept.
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
@@ -19,7 +18,7 @@ namespace DSkin.Forms
         private readonly DuiHost host;
         private int captionHeight = 24;
         private bool showSystemButtons = true, dragging, shownOnce;
-        private Point dragMouse, dragLocation;
+        private Point dragMouse;
         private Point systemButtonsOffset;
         private int systemButtonsGap;
 
@@ -31,6 +30,7 @@ namespace DSkin.Forms
             NormalBox = AddButton("❐", () => WindowState = FormWindowState.Normal);
             MinBox = AddButton("_", () => WindowState = FormWindowState.Minimized);
             DuiBackgroundRender = new DuiBackgroundRender(Invalidate);
+            host.Root.PerformLayout();
         }
 
         private DuiSystemButton AddButton(string glyph, Action action)
@@ -73,6 +73,7 @@ namespace DSkin.Forms
         /// <summary>Places the visible buttons right to left: close, maximize/restore, minimize.</summary>
         private void LayoutButtons()
         {
+            if (MinBox == null) return; // still being built
             bool max = WindowState == FormWindowState.Maximized;
             CloseBox.Visible = showSystemButtons;
             MaxBox.Visible = showSystemButtons && MaximizeBox && !max;
@@ -124,8 +125,7 @@ namespace DSkin.Forms
             base.OnMouseDown(e);
             if (e.Button != MouseButtons.Left || MoveMode == MoveModes.None || WindowState != FormWindowState.Normal || !InCaption(e.Location)) return;
             dragging = true;
-            dragMouse = MousePosition;
-            dragLocation = Location;
+            dragMouse = e.Location;
             Capture = true;
         }
 
@@ -133,8 +133,7 @@ namespace DSkin.Forms
         {
             base.OnMouseMove(e);
             if (!dragging) return;
-            var p = MousePosition;
-            Location = new Point(dragLocation.X + p.X - dragMouse.X, dragLocation.Y + p.Y - dragMouse.Y);
+            Location = new Point(Left + e.X - dragMouse.X, Top + e.Y - dragMouse.Y);
         }
 
         protected override void OnMouseUp(MouseEventArgs e)

@@ -107,6 +107,7 @@ namespace DSkin.Controls
         {
             if (row == null || initCount > 0) return;
             var rc = row.RowControl;
+            rc.Size = new Size(RowWidth(), row.Height);
             rc.SuspendLayout();
             int x = 0;
             for (int i = 0; i < row.Cells.Count; i++)
@@ -120,7 +121,6 @@ namespace DSkin.Controls
                 x += col.Width;
             }
             rc.ResumeLayout(false);
-            rc.Size = new Size(RowWidth(), row.Height);
         }
 
         private void PlaceList()
@@ -132,7 +132,7 @@ namespace DSkin.Controls
         {
             base.OnResize(e);
             PlaceList();
-            foreach (var row in Rows) row.RowControl.Width = RowWidth();
+            foreach (var row in Rows) LayoutRow(row);
         }
 
         protected override void OnPaint(PaintEventArgs e)
