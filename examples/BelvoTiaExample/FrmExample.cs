@@ -29,13 +29,13 @@ namespace BelvoTiaExample
         public FrmExample()
         {
             this.Text = "BelvoTia 控件示例";
-            this.ClientSize = new Size(900, 560);
+            this.ClientSize = new Size(1000, 560);
             this.StartPosition = FormStartPosition.CenterScreen;
             this.IsAccordShow = false;
             this.Controls.Add(status);
 
             // 分组面板，里面是聊天列表：两个好友项（一个离线，头像变灰）和一个最近联系人项
-            var group = new BelvoTiaGroupPanel { TitleName = "好友", Location = new Point(10, 45), Size = new Size(250, 300), BackColor = Color.White };
+            var group = new BelvoTiaGroupPanel { TitleName = "好友", Location = new Point(10, 45), Size = new Size(330, 300), BackColor = Color.White };
             var chatList = new BelvoTiaChatListBox { Dock = DockStyle.Fill, BackColor = Color.White };
             var zhang = new DUserInfo("张三", DUserInfo.EUserType.Person) { Signature = "在线", iStatus = EStatus.Online };
             var li = new DUserInfo("李四", DUserInfo.EUserType.Person) { iStatus = EStatus.Offline, LatestMessageTimestamp = DateTime.Now };
@@ -48,12 +48,12 @@ namespace BelvoTiaExample
             this.Controls.Add(group);
 
             // 动态选项卡条驱动两页：表格（文本单元格与勾选单元格）和聊天消息框
-            var tabs = new DSkinTabControl { Location = new Point(270, 80), Size = new Size(380, 265) };
+            var tabs = new DSkinTabControl { Location = new Point(350, 80), Size = new Size(380, 265) };
             var gridPage = new DSkinTabPage { Text = "表格" };
             var chatPage = new DSkinTabPage { Text = "聊天" };
             tabs.TabPages.Add(gridPage);
             tabs.TabPages.Add(chatPage);
-            var tabBar = new BelvoTiaDynamicTabBar { Location = new Point(270, 45), Size = new Size(380, 35) };
+            var tabBar = new BelvoTiaDynamicTabBar { Location = new Point(350, 45), Size = new Size(380, 35) };
             tabBar.AddItem("表格");
             tabBar.AddItem("聊天");
             tabBar.BandTabControl = tabs;
@@ -79,19 +79,19 @@ namespace BelvoTiaExample
             chatPage.Controls.Add(chat);
 
             // 右列：日期、下拉框、开关、滑块、列表、树
-            var date = new BelvoTiaDateTimePicker { Location = new Point(660, 45), Size = new Size(230, 37) };
+            var date = new BelvoTiaDateTimePicker { Location = new Point(740, 45), Size = new Size(250, 37), Format = DateTimePickerFormat.Custom, CustomFormat = "yyyy-MM-dd", DateTime = DateTime.Today };
             date.ValueChanged += (s, e) => Say("日期：" + date.Text);
-            var combo = new BelvoTiaComboBox { Location = new Point(660, 90), Size = new Size(230, 30) };
+            var combo = new BelvoTiaComboBox { Location = new Point(740, 90), Size = new Size(250, 30) };
             IControlHelper.BandComboBox(combo, new[] { "Word", "Excel", "PPT" }, "请选择格式");
-            var switchButton = new BelvoTiaSwitchButton { Location = new Point(660, 130), Size = new Size(60, 28) };
+            var switchButton = new BelvoTiaSwitchButton { Location = new Point(740, 130), Size = new Size(60, 28) };
             switchButton.StrockStateChanged += (s, e) => Say("开关：" + (switchButton.StrockState == StrockState.Open ? "开" : "关"));
-            var track = new BelvoTiaTrackBar { Location = new Point(730, 134), Size = new Size(160, 20), Minimum = 0, Maximum = 100, Value = 30 };
+            var track = new BelvoTiaTrackBar { Location = new Point(810, 134), Size = new Size(180, 20), Minimum = 0, Maximum = 100, Value = 30 };
             track.ValueChanged += (s, e) => Say("滑块：" + track.Value);
-            var list = new BelvoTiaListBox { Location = new Point(660, 165), Size = new Size(110, 90), BackColor = Color.FromArgb(55, 125, 161), ItemHoverColor = Color.SteelBlue, ItemSelectedColor = Color.DodgerBlue, ItemNormalColor = Color.Transparent };
+            var list = new BelvoTiaListBox { Location = new Point(740, 165), Size = new Size(120, 90), BackColor = Color.FromArgb(55, 125, 161), ItemHoverColor = Color.SteelBlue, ItemSelectedColor = Color.DodgerBlue, ItemNormalColor = Color.Transparent };
             list.AddItem("列表项一");
             list.AddItem("列表项二");
             list.AddItem("列表项三");
-            var tree = new BelvoTiaTreeView { Location = new Point(780, 165), Size = new Size(110, 90) };
+            var tree = new BelvoTiaTreeView { Location = new Point(870, 165), Size = new Size(120, 90) };
             tree.SelectedNodeChanged += (s, e) => Say("树：选中的节点改变");
             this.Controls.AddRange(new Control[] { date, combo, switchButton, track, list, tree });
 
@@ -101,13 +101,13 @@ namespace BelvoTiaExample
             picture.EffectImages.Add(Swatch(Color.SeaGreen, "2"));
             picture.Click += (s, e) => picture.StartEffect();
             picture.StartEffect();
-            var cropper = new BelvoTiaImageCropper { Location = new Point(270, 360), Size = new Size(200, 120) };
-            var cropped = new PictureBox { Location = new Point(480, 360), Size = new Size(100, 100), SizeMode = PictureBoxSizeMode.Zoom, BorderStyle = BorderStyle.FixedSingle };
+            var cropper = new BelvoTiaImageCropper { Location = new Point(350, 360), Size = new Size(200, 120) };
+            var cropped = new PictureBox { Location = new Point(560, 360), Size = new Size(100, 100), SizeMode = PictureBoxSizeMode.Zoom, BorderStyle = BorderStyle.FixedSingle };
             cropper.OnSelectedImage += img => cropped.Image = img;
             string photo = Path.Combine(Path.GetTempPath(), "belvotia-example.png");
             Swatch(Color.Orange, "裁剪").Save(photo);
             cropper.ImgPath = photo;
-            var popo = new BelvoTiaPopoBox("拖动选区即可裁剪", new Point(370, 482), this);
+            var popo = new BelvoTiaPopoBox("拖动选区即可裁剪", new Point(450, 482), this);
             this.Controls.AddRange(new Control[] { picture, cropper, cropped, popo });
         }
 

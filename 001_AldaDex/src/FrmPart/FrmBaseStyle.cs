@@ -52,6 +52,15 @@ namespace AldaDex.FrmPart
             };
         }
         /// <summary>
+        /// Places the login area again once the window has its final size: under Mono the derived
+        /// window's resize and scaling, done while layout is suspended, push it past the right edge.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            ChangedLoginState();
+        }
+        /// <summary>
         /// 登录窗口是不是可见
         /// </summary>
         public bool IsShowLogin
