@@ -169,7 +169,8 @@ namespace AldaDex.FrmPart
         {
             Program.SoftUpdate = new SoftUpdate(Application.ExecutablePath,"奇客PDF转换器");
 
-            Program.SoftUpdate.UpdateUrl = "http://update.example/update/UpdateXml.xml";
+            // The maker's update host is not known; the check asks this machine (loopback) only.
+            Program.SoftUpdate.UpdateUrl = "http://127.0.0.1/update/UpdateXml.xml";
             if (!CheckUri(Program.SoftUpdate.UpdateUrl) ) return;
             try{
                 if (Program.SoftUpdate.IsUpdate)

@@ -18,7 +18,8 @@ namespace AldaDex.FrmPart
 {
     public class FrmVipOrCode : FBase
     {
-        private const string TradeStatusUrl = "http://i.payments.example/TradeHandle.ashx?act=ps&no={0}";
+        // The payment service is not reachable here: the trade state is asked of this machine only.
+        private const string TradeStatusUrl = "http://127.0.0.1/TradeHandle.ashx?act=ps&no={0}";
 
         private DSkinBrowser dSkinBrowser1;
 

@@ -42,7 +42,8 @@ namespace AldaDex.QData
             }
             else
             {
-                SystemConfig = new SystemConfig();
+                // A first run starts with the desktop as the custom folder, as a saved empty path does.
+                SystemConfig = new SystemConfig { CustomFolderPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) };
                 SaveSystemConfig();
             }
         }

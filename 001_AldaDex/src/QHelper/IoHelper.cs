@@ -25,7 +25,7 @@ namespace AldaDex.QHelper
             int countfile = 0;
             while (File.Exists(FileName))
             {
-                FileName = Path.GetDirectoryName(tempdr) + @"\" + Path.GetFileNameWithoutExtension(tempdr) + "_" + countfile + Path.GetExtension(tempdr);
+                FileName = Path.Combine(Path.GetDirectoryName(tempdr), Path.GetFileNameWithoutExtension(tempdr) + "_" + countfile + Path.GetExtension(tempdr));
                 countfile++;
             }
             return FileName;

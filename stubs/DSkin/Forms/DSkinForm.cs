@@ -59,7 +59,21 @@ namespace DSkin.Forms
         public int SystemButtonsGap { get => systemButtonsGap; set { systemButtonsGap = value; host.Root.PerformLayout(); } }
 
         /// <summary>Height of the caption band (drawn by the caption colours, dragged to move the window).</summary>
-        public int CaptionHeight { get => captionHeight; set { captionHeight = value; Invalidate(); } }
+        public int CaptionHeight { get => captionHeight; set { captionHeight = value; Invalidate(); PerformLayout(); } }
+
+        /// <summary>
+        /// Docked children lie below the caption, inside a 4-pixel border, then inside Padding
+        /// (the designers' coordinates show it: Padding -4 puts them flush with the edges).
+        /// </summary>
+        public override Rectangle DisplayRectangle
+        {
+            get
+            {
+                Size c = ClientSize;
+                return new Rectangle(4 + Padding.Left, captionHeight + Padding.Top,
+                    c.Width - 8 - Padding.Horizontal, c.Height - captionHeight - 4 - Padding.Vertical);
+            }
+        }
         public Color[] CaptionBackColors { get; set; }
         public Color CaptionColor { get; set; } = Color.Black;
         public Font CaptionFont { get; set; }
