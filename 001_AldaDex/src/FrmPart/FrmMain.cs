@@ -463,7 +463,12 @@ namespace AldaDex.FrmPart
                 if (Uri.TryCreate(url, UriKind.Absolute, out uri)
                     && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
                 {
-                    Process.Start(uri.AbsoluteUri);
+                    // Mono does not pass a URL on to the desktop's opener, so it is named off Windows
+                    // (quoted, as Mono splits the arguments like a shell).
+                    if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                        Process.Start(uri.AbsoluteUri);
+                    else
+                        Process.Start("xdg-open", "\"" + uri.AbsoluteUri + "\"");
                 }
             }
         }

@@ -583,6 +583,8 @@ namespace AldaDex.FrmPart
                                 //文件转换的时候会需要文件的页码范围来进行转换
                                 model.PageCase = new int[model.PageCount];
                                 for (int j = 0; j < model.PageCase.Length; j++) model.PageCase[j] = j + 1;
+                                // The page-count column shows the new count, as the state cell's own prompt does.
+                                GridFileList.SelectedItem.Cells[2].Value = model.PageCount;
                                 //设置输入密码正确性
                                 model.IsPasswordOk = isOk;
                                 //将文件插入表格

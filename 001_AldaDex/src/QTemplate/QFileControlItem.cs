@@ -124,11 +124,13 @@ namespace AldaDex.QTemplate
                             if (Directory.Exists(fileDir))
                             {
                                 // The /select switch makes Explorer open the containing folder
-                                // with the file highlighted; other systems open the folder.
+                                // with the file highlighted; other systems open the folder with the
+                                // desktop's opener (Mono passes no path on to it; quoted, as Mono
+                                // splits the arguments like a shell).
                                 if (Environment.OSVersion.Platform == PlatformID.Win32NT)
                                     Process.Start("explorer.exe", "/select," + item.Filename);
                                 else
-                                    Process.Start(fileDir);
+                                    Process.Start("xdg-open", "\"" + fileDir + "\"");
                             }
                             else
                             {
@@ -154,7 +156,7 @@ namespace AldaDex.QTemplate
                                     if (Environment.OSVersion.Platform == PlatformID.Win32NT)
                                         Process.Start("explorer.exe", "/select," + item.OutFileName);
                                     else
-                                        Process.Start(outFileDir);
+                                        Process.Start("xdg-open", "\"" + outFileDir + "\"");
                                 }
                                 else
                                 {

@@ -124,18 +124,19 @@ namespace AldaDex.QTemplate
                     }
                     this.Cell.DSkinGridListRow.Tag = rowData;
                     this.Cell.Value = rowData.PageCount;
-                    // The page-range cell is assumed to be column 3; the count check and type
-                    // tests guard that index.
-                    if (this.Cell.DSkinGridListRow.Cells.Count >= 4)
+                    // The page-range cell follows this count cell (column 3, or 4 in FrmMainPdfOther);
+                    // the count check and type tests guard that index.
+                    int pick = this.Cell.DSkinGridListRow.Cells.IndexOf(this.Cell) + 1;
+                    if (this.Cell.DSkinGridListRow.Cells.Count > pick)
                     {
-                        if (this.Cell.DSkinGridListRow.Cells[3].CellControl is QFilePageSelected && fileExis != FileExis.JPG && fileExis != FileExis.TXT)
+                        if (this.Cell.DSkinGridListRow.Cells[pick].CellControl is QFilePageSelected && fileExis != FileExis.JPG && fileExis != FileExis.TXT)
                         {
                             // Produces e.g. "1-12". Images and text get no range.
-                            this.Cell.DSkinGridListRow.Cells[3].Value =string.Format("1-{0}", rowData.PageCount);
+                            this.Cell.DSkinGridListRow.Cells[pick].Value =string.Format("1-{0}", rowData.PageCount);
                         }
-                        if (this.Cell.DSkinGridListRow.Cells[3].CellControl is QFilePageChoice && fileExis != FileExis.JPG && fileExis != FileExis.TXT)
+                        if (this.Cell.DSkinGridListRow.Cells[pick].CellControl is QFilePageChoice && fileExis != FileExis.JPG && fileExis != FileExis.TXT)
                         {
-                            this.Cell.DSkinGridListRow.Cells[3].Value = "页码选择";
+                            this.Cell.DSkinGridListRow.Cells[pick].Value = "页码选择";
                         }
                     }
 

@@ -1427,12 +1427,16 @@ namespace AldaDex.QTemplate
                     return;
                 }
                 // OutFileName may name a folder as well as a file; Process.Start opens either
-                // through the shell.
+                // through the shell (off Windows through the desktop's opener, named and quoted,
+                // as Mono passes no path on to it).
                 if (File.Exists(qPdfFileModel.OutFileName) || Directory.Exists(qPdfFileModel.OutFileName))
                 {
                     try
                     {
-                        System.Diagnostics.Process.Start(qPdfFileModel.OutFileName);
+                        if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                            System.Diagnostics.Process.Start(qPdfFileModel.OutFileName);
+                        else
+                            System.Diagnostics.Process.Start("xdg-open", "\"" + qPdfFileModel.OutFileName + "\"");
                     }
                     catch (Exception ex)
                     {

@@ -18,6 +18,7 @@ namespace DSkin.Controls
         public DSkinButton()
         {
             host = new DuiHost(this);
+            AutoSize = false;
             TextAlign = ContentAlignment.MiddleCenter;
             Borders = new DuiBorders(Invalidate);
             DuiBackgroundRender = new DuiBackgroundRender(Invalidate);

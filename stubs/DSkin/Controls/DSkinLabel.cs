@@ -15,6 +15,8 @@ namespace DSkin.Controls
         {
             SetStyle(Skin.PaintStyles, true);
             SetStyle(ControlStyles.Selectable, false);
+            // The designers write AutoSize = false where a label keeps its size: a label sizes to its text by default.
+            AutoSize = true;
         }
 
         public ContentAlignment TextAlign { get => textAlign; set { textAlign = value; Invalidate(); } }
@@ -45,7 +47,7 @@ namespace DSkin.Controls
             Width - textInnerPadding.Right - Padding.Right, Height - textInnerPadding.Bottom - Padding.Bottom);
 
         protected void PaintText(Graphics g, Rectangle r, bool ellipsis, System.Drawing.Text.TextRenderingHint hint) =>
-            DuiLabel.DrawText(g, Text, Font, Enabled ? ForeColor : SystemColors.GrayText, r, textAlign, ellipsis, hint);
+            DuiLabel.DrawText(g, Text, Font, ForeColor, r, textAlign, ellipsis, hint);
 
         /// <summary>Draws the content (a button adds its background and image).</summary>
         internal virtual void PaintContent(Graphics g) => PaintText(g, TextRectangle, false, default);
