@@ -19,7 +19,7 @@ dotnet build AldaDex.sln -nologo -v q -clp:ErrorsOnly
 runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 cd tests/bin/Debug
 set +e
-MONO_IOMAP=all xvfb-run -a mono "$runner" Tests.dll -xml results.xml "$@" | tee run.log
+MONO_IOMAP=all timeout 1800 xvfb-run -a mono "$runner" Tests.dll -xml results.xml "$@" | tee run.log
 rc=${PIPESTATUS[0]}
 set -e
 passed=$(grep -o ' passed="[0-9]*"' results.xml | head -1 | tr -dc 0-9)

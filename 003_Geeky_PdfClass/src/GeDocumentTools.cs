@@ -190,7 +190,7 @@ namespace Geeky_PdfClass
         }
 
         /// <summary>
-        /// 常规压缩：图片按清晰度 definition（1-10）重新压缩为 JPEG，内容流压缩；结果不更小时写原文件
+        /// 高级压缩：图片按清晰度 definition（1-10）重新压缩为 JPEG，内容流压缩；结果不更小时写原文件
         /// </summary>
         public DocErr CompressionPdfAS(string pdf, string outPdf, int definition, string password)
         {
@@ -234,7 +234,7 @@ namespace Geeky_PdfClass
         }
 
         /// <summary>
-        /// 高级压缩：最强的压缩设置
+        /// 常规压缩：最强的压缩设置
         /// </summary>
         public DocErr CompressionPdf(string pdf, string outPdf, string password)
         {

@@ -86,7 +86,9 @@ namespace AldaDex.FrmPart
                 // A background thread does not keep the process alive if the app exits mid-load.
                 IsBackground = true,
             };
-            thread.Start();
+            // Started once the window is loaded, so each page's Invoke has a window handle to
+            // marshal to (pages rendered before that were dropped).
+            Load += (s, e) => thread.Start();
         }
 
 
