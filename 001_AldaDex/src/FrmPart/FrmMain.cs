@@ -463,12 +463,7 @@ namespace AldaDex.FrmPart
                 if (Uri.TryCreate(url, UriKind.Absolute, out uri)
                     && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
                 {
-                    // Mono does not pass a URL on to the desktop's opener, so it is named off Windows
-                    // (quoted, as Mono splits the arguments like a shell).
-                    if (Environment.OSVersion.Platform == PlatformID.Win32NT)
-                        Process.Start(uri.AbsoluteUri);
-                    else
-                        Process.Start("xdg-open", "\"" + uri.AbsoluteUri + "\"");
+                    IoHelper.OpenShell(uri.AbsoluteUri);
                 }
             }
         }

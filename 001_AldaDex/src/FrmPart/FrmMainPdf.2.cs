@@ -356,7 +356,7 @@ namespace AldaDex.FrmPart
 
         private void BtnAddress_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start(BtnAddress.Tag==null? "http://www.baidu.com" : BtnAddress.Tag.ToString());
+            IoHelper.OpenShell(BtnAddress.Tag==null? "http://www.baidu.com" : BtnAddress.Tag.ToString());
         }
 
         private void BtnBuyVip_Click(object sender, EventArgs e)

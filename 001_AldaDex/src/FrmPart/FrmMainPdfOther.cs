@@ -1141,7 +1141,7 @@ namespace AldaDex.FrmPart
         private void BtnAddress_Click(object sender, EventArgs e)
         {
             // Falls back to a fixed page when no Tag is set.
-            System.Diagnostics.Process.Start(BtnAddress.Tag == null ? "http://www.baidu.com" : BtnAddress.Tag.ToString());
+            IoHelper.OpenShell(BtnAddress.Tag == null ? "http://www.baidu.com" : BtnAddress.Tag.ToString());
         }
 
         /// <summary>

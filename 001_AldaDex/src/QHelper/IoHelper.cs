@@ -6,6 +6,18 @@ namespace AldaDex.QHelper
 {
     public class IoHelper
     {
+        /// <summary>
+        /// 用系统默认程序打开文件、文件夹或网址。Mono 不把它们交给桌面的打开程序，所以 Windows 以外
+        /// 直接调用 xdg-open（加引号，因为 Mono 像 shell 一样拆分参数）
+        /// </summary>
+        public static void OpenShell(string path)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                System.Diagnostics.Process.Start(path);
+            else
+                System.Diagnostics.Process.Start("xdg-open", "\"" + path + "\"");
+        }
+
         public static string GetOutDr(string outdr)
         {
             string tempdr = outdr;

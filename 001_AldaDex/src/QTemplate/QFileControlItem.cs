@@ -124,13 +124,11 @@ namespace AldaDex.QTemplate
                             if (Directory.Exists(fileDir))
                             {
                                 // The /select switch makes Explorer open the containing folder
-                                // with the file highlighted; other systems open the folder with the
-                                // desktop's opener (Mono passes no path on to it; quoted, as Mono
-                                // splits the arguments like a shell).
+                                // with the file highlighted; other systems open the folder.
                                 if (Environment.OSVersion.Platform == PlatformID.Win32NT)
                                     Process.Start("explorer.exe", "/select," + item.Filename);
                                 else
-                                    Process.Start("xdg-open", "\"" + fileDir + "\"");
+                                    IoHelper.OpenShell(fileDir);
                             }
                             else
                             {
@@ -156,7 +154,7 @@ namespace AldaDex.QTemplate
                                     if (Environment.OSVersion.Platform == PlatformID.Win32NT)
                                         Process.Start("explorer.exe", "/select," + item.OutFileName);
                                     else
-                                        Process.Start("xdg-open", "\"" + outFileDir + "\"");
+                                        IoHelper.OpenShell(outFileDir);
                                 }
                                 else
                                 {

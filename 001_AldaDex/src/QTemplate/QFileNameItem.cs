@@ -328,12 +328,8 @@ namespace AldaDex.QTemplate
                 {
                     try
                     {
-                        //直接打开文件 (off Windows through the desktop's opener, named and quoted,
-                        // as Mono passes no path on to it)
-                        if (Environment.OSVersion.Platform == PlatformID.Win32NT)
-                            Process.Start(item.Filename);
-                        else
-                            Process.Start("xdg-open", "\"" + item.Filename + "\"");
+                        //直接打开文件
+                        IoHelper.OpenShell(item.Filename);
                     }
                     catch (System.Exception ex)
                     {

@@ -1426,17 +1426,13 @@ namespace AldaDex.QTemplate
                 {
                     return;
                 }
-                // OutFileName may name a folder as well as a file; Process.Start opens either
-                // through the shell (off Windows through the desktop's opener, named and quoted,
-                // as Mono passes no path on to it).
+                // OutFileName may name a folder as well as a file; OpenShell opens either
+                // through the shell.
                 if (File.Exists(qPdfFileModel.OutFileName) || Directory.Exists(qPdfFileModel.OutFileName))
                 {
                     try
                     {
-                        if (Environment.OSVersion.Platform == PlatformID.Win32NT)
-                            System.Diagnostics.Process.Start(qPdfFileModel.OutFileName);
-                        else
-                            System.Diagnostics.Process.Start("xdg-open", "\"" + qPdfFileModel.OutFileName + "\"");
+                        IoHelper.OpenShell(qPdfFileModel.OutFileName);
                     }
                     catch (Exception ex)
                     {
