@@ -26,8 +26,13 @@ namespace DSkin.Controls
 
         public void DoEffect(Func<bool> tick) => EffectRunner.Start(tick);
 
-        /// <summary>Painting over the control and its elements; the base raises LayeredPaintEvent.</summary>
-        protected virtual void OnLayeredPaint(PaintEventArgs e) => LayeredPaintEvent?.Invoke(this, e);
+        /// <summary>Painting of the control: the base raises LayeredPaintEvent, then Paint, where the hosted elements are drawn;
+        /// what an override draws before calling it lies under the elements, what it draws after lies over them.</summary>
+        protected virtual void OnLayeredPaint(PaintEventArgs e)
+        {
+            LayeredPaintEvent?.Invoke(this, e);
+            base.OnPaint(e);
+        }
 
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -36,7 +41,6 @@ namespace DSkin.Controls
             inPaint = true;
             try
             {
-                base.OnPaint(e); // raises Paint: the element tree is drawn there
                 OnLayeredPaint(e);
                 HostPainting.PaintBorders(e.Graphics, Borders, ClientSize);
             }
