@@ -180,6 +180,7 @@ namespace Tests
             using (Password("pw"))
                 Context(Grid.Rows[0], "设置密码");
             Assert.Equal(2, m.PageCount);
+            Assert.Equal(2, Grid.Rows[0].Cells[3].Value);
             Assert.Equal(new[] { 1, 2 }, m.PageCase);
 
             Menu("PDF解除密码");

@@ -63,14 +63,22 @@ namespace Tests
                 Assert.Equal(2, models.Length);
                 Pump(() => models.All(m => m.PageCount > 0));
 
+                // The .txt as if still being counted: its row is left ready, and the next press converts it.
+                models[0].PageCount = 0;
+                typeof(FrmMainToPdf).GetMethod("BtnStart_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+                Pump(() => models[1].ChangedState == ChangedState.Changed && prompted);
+                Assert.Equal(ChangedState.None, models[0].ChangedState);
+                Assert.Equal(Path.ChangeExtension(docx, ".pdf"), models[1].OutFileName);
+                models[0].PageCount = 1;
+                prompted = false;
                 typeof(FrmMainToPdf).GetMethod("BtnStart_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
                 Pump(() => models.All(m => m.ChangedState == ChangedState.Changed) && prompted);
 
                 Assert.Equal(new[] { FileExis.TXT, FileExis.DOCX }, models.Select(m => m.ToFileExis).ToArray());
+                Assert.Equal(Path.ChangeExtension(txt, ".pdf"), models[0].OutFileName);
                 foreach (QFileModel m in models)
                 {
                     Assert.Equal(ChangedResult.Success, m.ChangedResult);
-                    Assert.Equal(Path.ChangeExtension(m.Filename, ".pdf"), m.OutFileName);
                     using (var pdf = UglyToad.PdfPig.PdfDocument.Open(m.OutFileName))
                         Assert.Contains("Hello", pdf.GetPage(1).Text);
                 }

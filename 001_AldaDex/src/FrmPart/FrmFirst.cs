@@ -156,7 +156,7 @@ namespace AldaDex.FrmPart
         {
             try
             {
-                System.Net.WebRequest.Create(strUri).GetResponse();//找到该文件   
+                using (System.Net.WebRequest.Create(strUri).GetResponse()) { }//找到该文件   
                 return true;
             }
             catch     //没找到 

@@ -631,6 +631,8 @@ namespace AldaDex.FrmPart
                                 {
                                     qFile.PageCase[i] = i + 1;
                                 }
+                                // The page-count column shows the new count, as the state cell's own prompt does.
+                                GridFileList.SelectedItem.Cells[3].Value = qFile.PageCount;
                                 // IsPasswordOk is what both start paths check before converting
                                 // this row.
                                 qFile.IsPasswordOk = isok;

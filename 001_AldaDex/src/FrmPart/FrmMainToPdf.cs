@@ -129,10 +129,13 @@ namespace AldaDex.FrmPart
             BtnStart.Text = "转换中";
             //默认开启3队列
             QueueManager.ToPdfQueueCount = QueueManager.MaxQueueCount;
-            // Every row is started, so the queue ids have no gaps; a file that cannot be read
-            // ends with the converter's error text.
+            // Rows whose PageCount is still 0 (still being counted) are not started. Each one
+            // raises ToPdfQueueCount by one to match the index gap it leaves, since QueueId is
+            // the row index.
             for (int i = 0; i < GridFileList.Rows.Count; i++)
             {
+                QFileModel qFile = GridFileList.Rows[i].Tag as QFileModel;
+                if (qFile != null && qFile.PageCount == 0) { QueueManager.ToPdfQueueCount++; continue; }
                 StartChanged(GridFileList.Rows[i]);
             }
 

@@ -84,7 +84,7 @@ namespace AldaDex.QControl
             try
             {
                 WebClient wc = new WebClient();
-                Stream st = wc.OpenRead(UpdateUrl);
+                using Stream st = wc.OpenRead(UpdateUrl);
                 XmlDocument xd = new XmlDocument();
                 xd.XmlResolver = null;
                 xd.Load(st);
@@ -121,7 +121,7 @@ namespace AldaDex.QControl
             try
             {
                 WebClient wc = new WebClient();
-                Stream st = wc.OpenRead(UpdateUrl);
+                using Stream st = wc.OpenRead(UpdateUrl);
                 XmlDocument xd = new XmlDocument();
                 xd.XmlResolver = null;
                 xd.Load(st);
