@@ -1,7 +1,14 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using Geeky_PdfClass;
+using PdfSharp.Drawing;
+using PdfSharp.Pdf;
+using PdfSharp.Pdf.Advanced;
+using PdfSharp.Pdf.Filters;
+using PdfSharp.Pdf.IO;
+using PdfDocument = UglyToad.PdfPig.PdfDocument;
 using UglyToad.PdfPig;
 using UglyToad.PdfPig.Exceptions;
 using Xunit;
@@ -71,7 +78,30 @@ namespace Tests
             string pdf = TestPdf.Make(Path.Combine(dir, "a.pdf"));
             string enc = TestPdf.Make(Path.Combine(dir, "b.pdf"), "pw");
             string images = Path.Combine(dir, "img");
+            // a.pdf gets a JPEG too, and each image goes behind two filters: [/ASCII85Decode /DCTDecode] and [/ASCII85Decode /FlateDecode]
+            using (var doc = PdfReader.Open(pdf, PdfDocumentOpenMode.Modify))
+            using (var jpg = new MemoryStream())
+            {
+                using (var bmp = new Bitmap(100, 100))
+                {
+                    var random = new System.Random(1);
+                    for (int i = 0; i < 10000; i++)
+                        bmp.SetPixel(i % 100, i / 100, Color.FromArgb(random.Next(0x1000000) | unchecked((int)0xFF000000)));
+                    bmp.Save(jpg, System.Drawing.Imaging.ImageFormat.Jpeg);
+                }
+                using (XGraphics g = XGraphics.FromPdfPage(doc.Pages[0]))
+                    g.DrawImage(XImage.FromStream(jpg), 200, 120, 100, 100);
+                foreach (PdfItem item in doc.Pages[0].Resources.Elements.GetDictionary("/XObject").Elements.Values)
+                {
+                    var image = (PdfDictionary)((PdfReference)item).Value;
+                    image.Stream.Value = Filtering.Ascii85Decode.Encode(image.Stream.Value);
+                    image.Elements["/Filter"] = new PdfArray(doc, new PdfName("/ASCII85Decode"), image.Elements["/Filter"]);
+                }
+                doc.Save(pdf);
+            }
 
+            Assert.Equal(DocErr.Finish, GeDocumentTools.GetPdfImagesInfo(pdf, Path.Combine(dir, "two"), null, null));
+            Assert.Equal(new[] { ".jpg", ".png" }, Directory.GetFiles(Path.Combine(dir, "two")).Select(Path.GetExtension).OrderBy(x => x));
             Assert.Equal(DocErr.Finish, GeDocumentTools.GetPdfImagesInfo(enc, images, null, "pw"));
             string file = Assert.Single(Directory.GetFiles(images));
             using (var img = new Bitmap(file))
@@ -82,7 +112,8 @@ namespace Tests
             string small = Path.Combine(dir, "small.pdf");
             Assert.Equal(DocErr.Finish, new GeDocumentTools().CompressionPdf(pdf, small, null));
             Assert.Equal(2, Pages(small));
-            Assert.True(new FileInfo(small).Length <= new FileInfo(pdf).Length);
+            // the JPEG alone, re-encoded, saves kilobytes
+            Assert.True(new FileInfo(small).Length < new FileInfo(pdf).Length - 1000);
             Assert.Equal(DocErr.PasswordError, new GeDocumentTools().CompressionPdfAS(enc, small, 10, "bad"));
         }
 

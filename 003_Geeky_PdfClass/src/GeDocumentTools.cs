@@ -11,6 +11,7 @@ using PdfSharp.Pdf.IO;
 using ParsingOptions = UglyToad.PdfPig.ParsingOptions;
 using UglyToad.PdfPig.Content;
 using UglyToad.PdfPig.Exceptions;
+using UglyToad.PdfPig.Filters;
 using PigDocument = UglyToad.PdfPig.PdfDocument;
 
 namespace Geeky_PdfClass
@@ -171,7 +172,12 @@ namespace Geeky_PdfClass
                         int n = 0;
                         foreach (IPdfImage image in doc.GetPage(i + 1).GetImages())
                         {
-                            byte[] raw = image.RawBytes.ToArray();
+                            // JPEG behind other filters (e.g. [/ASCII85Decode /DCTDecode]): undo the ones in front
+                            IReadOnlyList<IFilter> filters = DefaultFilterProvider.Instance.GetFilters(image.ImageDictionary);
+                            Memory<byte> bytes = image.RawMemory;
+                            for (int f = 0; f < filters.Count - 1 && filters[filters.Count - 1] is DctDecodeFilter; f++)
+                                bytes = filters[f].Decode(bytes, image.ImageDictionary, DefaultFilterProvider.Instance, f);
+                            byte[] raw = bytes.ToArray();
                             bool jpeg = raw.Length > 2 && raw[0] == 0xFF && raw[1] == 0xD8;
                             byte[] data = jpeg ? raw : image.TryGetPng(out byte[] png) ? png : null;
                             if (data == null)
@@ -348,8 +354,8 @@ namespace Geeky_PdfClass
             {
                 PdfDictionary.DictionaryElements e = image.Elements;
                 PdfItem filter = e["/Filter"];
-                if (filter is PdfArray array && array.Elements.Count == 1)
-                    filter = array.Elements[0];
+                if (filter is PdfArray array && array.Elements.Count > 0)
+                    filter = array.Elements[array.Elements.Count - 1];
                 string name = (filter as PdfName)?.Value;
                 string cs = e.GetName("/ColorSpace");
                 int w = e.GetInteger("/Width"), h = e.GetInteger("/Height"), n = cs == "/DeviceRGB" ? 3 : 1;
@@ -357,7 +363,7 @@ namespace Geeky_PdfClass
                     || e.GetInteger("/BitsPerComponent") != 8 || (cs != "/DeviceRGB" && cs != "/DeviceGray"))
                     return;
                 byte[] jpeg;
-                using (Bitmap bmp = name == "/DCTDecode" ? new Bitmap(new MemoryStream(image.Stream.Value))
+                using (Bitmap bmp = name == "/DCTDecode" ? new Bitmap(new MemoryStream(image.Stream.UnfilteredValue))
                     : filter == null || name == "/FlateDecode" ? FromSamples(image.Stream.UnfilteredValue, w, h, n) : null)
                 using (var ms = new MemoryStream())
                 {
