@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AldaDex.FrmPart;
 using AldaDex.QData;
@@ -20,18 +19,6 @@ namespace Tests
     [Collection("MyInfo")]
     public class FrmMainToPdfTests
     {
-        /// <summary>Runs the message loop until <paramref name="done"/> holds, or fails after 60 s.</summary>
-        private static void Pump(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(60);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-        }
-
         [Fact]
         public void TxtAndDocx_ConvertToPdfsBesideTheSources_ThenTheNonVipPromptShows()
         {
@@ -43,14 +30,8 @@ namespace Tests
             VipClass.MyInfo = null;
             // Output beside the sources, so no setting is saved.
             SystemConfigHelper.SystemConfig = new SystemConfig { IsCustomFolder = false };
-            bool prompted = false;
-            // Closes the upsell that the watcher thread shows after the batch.
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.OfType<FrmVipMessageBox>().ToList()) { prompted = true; f.Close(); }
-            };
-            timer.Start();
+            // Closes the upsell that the watcher thread shows after each batch.
+            var upsell = Ui.Answer<FrmVipMessageBox>(f => DialogResult.Cancel);
             FrmMain.FrmMainToPdf = new FrmMainToPdf();
             FrmMainToPdf frm = FrmMain.FrmMainToPdf;
             try
@@ -58,21 +39,20 @@ namespace Tests
                 frm.Show();
                 frm.AddFile(txt);
                 frm.AddFile(docx);
-                var grid = (DSkinGridList)typeof(FrmMainToPdf).GetField("GridFileList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+                var grid = Ui.Field<DSkinGridList>(frm, "GridFileList");
                 var models = grid.Rows.Select(r => (QFileModel)r.Tag).ToArray();
                 Assert.Equal(2, models.Length);
-                Pump(() => models.All(m => m.PageCount > 0));
+                Ui.Pump(() => models.All(m => m.PageCount > 0));
 
                 // The .txt as if still being counted: its row is left ready, and the next press converts it.
                 models[0].PageCount = 0;
-                typeof(FrmMainToPdf).GetMethod("BtnStart_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
-                Pump(() => models[1].ChangedState == ChangedState.Changed && prompted);
+                Ui.Call(frm, "BtnStart_Click", null, EventArgs.Empty);
+                Ui.Pump(() => models[1].ChangedState == ChangedState.Changed && upsell.Seen.Count == 1);
                 Assert.Equal(ChangedState.None, models[0].ChangedState);
                 Assert.Equal(Path.ChangeExtension(docx, ".pdf"), models[1].OutFileName);
                 models[0].PageCount = 1;
-                prompted = false;
-                typeof(FrmMainToPdf).GetMethod("BtnStart_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
-                Pump(() => models.All(m => m.ChangedState == ChangedState.Changed) && prompted);
+                Ui.Call(frm, "BtnStart_Click", null, EventArgs.Empty);
+                Ui.Pump(() => models.All(m => m.ChangedState == ChangedState.Changed) && upsell.Seen.Count == 2);
 
                 Assert.Equal(new[] { FileExis.TXT, FileExis.DOCX }, models.Select(m => m.ToFileExis).ToArray());
                 Assert.Equal(Path.ChangeExtension(txt, ".pdf"), models[0].OutFileName);
@@ -85,7 +65,7 @@ namespace Tests
             }
             finally
             {
-                timer.Dispose();
+                upsell.Dispose();
                 frm.Dispose();
                 FrmMain.FrmMainToPdf = null;
             }
