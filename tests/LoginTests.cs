@@ -158,9 +158,14 @@ namespace Tests
                 using (var boxes = Ui.Answer<FrmMessageBox>(f => DialogResult.OK))
                 using (FrmLogin login = SignIn(attempt[0], attempt[1]))
                 {
+                    // Enter while the attempt runs starts no second one.
+                    Ui.Call(login, "TxtPassword_InnertTextKeyPress", null, new KeyPressEventArgs('\r'));
                     Ui.Pump(() => boxes.Seen.Count == 1, 10);
                     Assert.Equal("账号不存在或者密码错误", Ui.Field<Control>(boxes.Seen[0], "LblMsg").Text);
                     Ui.Pump(() => Ui.Field<BelvoTiaButton>(login, "BtnLogin").Enabled, 10);
+                    DateTime end = DateTime.Now.AddSeconds(1);
+                    Ui.Pump(() => DateTime.Now > end);
+                    Assert.Single(boxes.Seen);
                     Assert.Equal(DialogResult.None, login.DialogResult);
                 }
                 Assert.NotEqual(LoginStateenum.已登录, VipClass.MyInfo?.LoginState ?? LoginStateenum.未登录);
@@ -261,6 +266,8 @@ namespace Tests
             Registered(name);
             using (FrmLogin login = SignIn(name, Pwd))
                 Ui.Pump(() => login.DialogResult == DialogResult.OK, 10);
+            // Without remember, no password is kept.
+            Assert.Equal("", SystemConfigHelper.SystemConfig.Password);
             SystemConfigHelper.SystemConfig.UserInfo = "";
             Main = new FrmMain();
             ShowMain();

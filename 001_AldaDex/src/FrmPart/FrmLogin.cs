@@ -1,4 +1,4 @@
-namespace AldaDex.FrmPart
+﻿namespace AldaDex.FrmPart
 {
     using DSkin.DirectUI;
     using DSkin.Forms;
@@ -104,10 +104,9 @@ namespace AldaDex.FrmPart
                             SystemConfigHelper.SystemConfig.IsRemember = this.CkReMenber.Checked;
                             SystemConfigHelper.SystemConfig.IsLogin = this.CkLogin.Checked;
                             SystemConfigHelper.SystemConfig.UserName = this.TxtUserName.Text;
-                            // The password is always stored encrypted, even when remember is off;
-                            // the constructor decrypts it only when IsRemember is set, so an
-                            // unticked box leaves the field empty next time.
-                            SystemConfigHelper.SystemConfig.Password = EncryptHelper.EncryptUtf8(this.TxtPassword.Text);
+                            // The password is stored, encrypted, only when remember is ticked
+                            // (auto sign-in ticks it too); otherwise the saved one is cleared.
+                            SystemConfigHelper.SystemConfig.Password = this.CkReMenber.Checked ? EncryptHelper.EncryptUtf8(this.TxtPassword.Text) : "";
                             // Keeps the plain-text password in a static for the rest of the
                             // process; it is set only after a successful or restricted login.
                             Password = this.TxtPassword.Text;
@@ -386,8 +385,8 @@ namespace AldaDex.FrmPart
         /// <param name="e"></param>
         private void TxtPassword_InnertTextKeyPress(object sender, KeyPressEventArgs e)
         {
-            // Enter starts the same login as the button does.
-            if (e.KeyChar == '\r')
+            // Enter starts the same login as the button does, and likewise not while one runs.
+            if (e.KeyChar == '\r' && this.BtnLogin.Enabled)
             {
                 this.BtnLoginClick(this.BtnLogin, null);
             }

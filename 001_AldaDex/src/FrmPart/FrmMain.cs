@@ -338,17 +338,21 @@ namespace AldaDex.FrmPart
                 catch { }
                 // The tags set here are the addresses BtnAddress_Click opens. The help and
                 // question buttons both get HelpCenter.
+                // Invoke throws once the window is closed; the catch lets the thread end quietly.
                 if (SystemConfigHelper.Customer != null)
                 {
-                    Invoke(new MethodInvoker(()=>
+                    try
                     {
-                                BtnQQ.Text = String.Format("QQ客服：{0}", SystemConfigHelper.Customer.QQ);
-                                BtnTel.Text = String.Format("咨询热线：{0}", SystemConfigHelper.Customer.Tel);
-                                BtnAddress.Tag = String.Format("{0}", SystemConfigHelper.Customer.WebUrl);
-                                BtnHelper.Tag = String.Format("{0}", SystemConfigHelper.Customer.HelpCenter);
-                                BtnQutionHelper.Tag = String.Format("{0}", SystemConfigHelper.Customer.HelpCenter);
-                    }));
-          
+                        Invoke(new MethodInvoker(()=>
+                        {
+                                    BtnQQ.Text = String.Format("QQ客服：{0}", SystemConfigHelper.Customer.QQ);
+                                    BtnTel.Text = String.Format("咨询热线：{0}", SystemConfigHelper.Customer.Tel);
+                                    BtnAddress.Tag = String.Format("{0}", SystemConfigHelper.Customer.WebUrl);
+                                    BtnHelper.Tag = String.Format("{0}", SystemConfigHelper.Customer.HelpCenter);
+                                    BtnQutionHelper.Tag = String.Format("{0}", SystemConfigHelper.Customer.HelpCenter);
+                        }));
+                    }
+                    catch { }
                 }
             }))
             { IsBackground = true }.Start();

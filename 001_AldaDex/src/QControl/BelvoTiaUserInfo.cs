@@ -184,16 +184,16 @@ namespace AldaDex.QControl
                     {
                         UserInfoConfigHelper.UserInfoConfig = null;
                         VipClass.MyInfo = null;
+                        SystemConfigHelper.SystemConfig.IsLogin = false;
+                        SystemConfigHelper.SystemConfig.IsWxLogin = false;
+                        SystemConfigHelper.SaveSystemConfig();
                         // The panel may be closed while the logout call runs, and Invoke on a
-                        // disposed control throws. The session is cleared before this check, so it
-                        // is dropped either way.
+                        // disposed control throws. The session and the saved sign-in flags are
+                        // cleared before this check, so they are dropped either way.
                         if (base.IsDisposed)
                         {
                             return;
                         }
-                        SystemConfigHelper.SystemConfig.IsLogin = false;
-                        SystemConfigHelper.SystemConfig.IsWxLogin = false;
-                        SystemConfigHelper.SaveSystemConfig();
                         this.Invoke(new MethodInvoker(delegate
                         {
                             FrmBaseStyle.ChangedFrmLoginStateInfo();
@@ -205,6 +205,9 @@ namespace AldaDex.QControl
                 {
                     UserInfoConfigHelper.UserInfoConfig = null;
                     VipClass.MyInfo = null;
+                    SystemConfigHelper.SystemConfig.IsLogin = false;
+                    SystemConfigHelper.SystemConfig.IsWxLogin = false;
+                    SystemConfigHelper.SaveSystemConfig();
                     if (base.IsDisposed)
                     {
                         return;
@@ -304,9 +307,9 @@ namespace AldaDex.QControl
             for (int i = 0; i < SystemConfigHelper.VilList.Count; i++)
             {
                 VipItemSelectedTemplate vipitem = new VipItemSelectedTemplate();
-                // The third plan, when there is one, is the initial target of both pay buttons
-                // until the user clicks an item. The checked mark is set separately, by OpenTime.
-                if (i == 2)
+                // The plan shown checked (the 12-month one) is the initial target of both pay
+                // buttons until the user clicks an item.
+                if (SystemConfigHelper.VilList[i].OpenTime == 12)
                 {
                     BtnPayAli.Tag = SystemConfigHelper.VilList[i];
                 }
