@@ -64,7 +64,7 @@ namespace AldaDex.FrmPart
 
                                                                   bool isServerOk = false;
                                                                   this.Invoke(new MethodInvoker(() => {isServerOk = ServerClientHelper.CheckServerClentExe();}));
-                                                                  if(!isServerOk) continue;
+                                                                  if(!isServerOk) { Thread.Sleep(100); continue; }
                                                                   this.Invoke(new MethodInvoker(() =>
                                                                                                      {
                                                                                                          var str = ".";

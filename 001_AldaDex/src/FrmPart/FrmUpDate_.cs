@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using AldaDex.QAnimation;
+using AldaDex.QHelper;
 using BelvoTia.IHelper;
 using System.Net;
 using System.IO;
@@ -89,10 +90,10 @@ namespace AldaDex.FrmPart
             {
                 float percent = 0;
                 HttpWebRequest myHttpWebRequest = (HttpWebRequest)WebRequest.Create(Download);
-                HttpWebResponse myHttpWebResponse = (HttpWebResponse)myHttpWebRequest.GetResponse();
+                using HttpWebResponse myHttpWebResponse = (HttpWebResponse)myHttpWebRequest.GetResponse();
                 long totalBytes = myHttpWebResponse.ContentLength;
-                System.IO.Stream st = myHttpWebResponse.GetResponseStream();
-                System.IO.Stream so = new System.IO.FileStream(DownFile, System.IO.FileMode.Create);
+                using System.IO.Stream st = myHttpWebResponse.GetResponseStream();
+                using System.IO.Stream so = new System.IO.FileStream(DownFile, System.IO.FileMode.Create);
 
                 long totalDownloadedByte = 0;
 
@@ -126,7 +127,7 @@ namespace AldaDex.FrmPart
             }
             catch (Exception ex)
             {
-
+                BelvoTiaMessageBox.Show("升级失败", ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }

@@ -11,6 +11,8 @@ namespace AldaDex.QControl
         public BelvoTiaGradualChangeControl()
         {
             InitializeComponent();
+            // Until PicHead is set, the designer's icon is the tile's head picture.
+            _picHead = BtnPic.Image as Bitmap;
 
             belvoTiaBaseControl1.LayeredPaintEvent += new EventHandler<PaintEventArgs>(belvoTiaBaseControl1_LayeredPaintEvent);
 
@@ -258,16 +260,16 @@ namespace AldaDex.QControl
         }
 
         /// <summary>
-        /// Stacks the parts upward from the bottom: description, then caption, then the icon 5 px
-        /// above it. Each step reads the Top set by the step before, so the order matters. At 424
-        /// high with a 29 px caption, the description is 183 tall at top 241, the caption top is
-        /// 212 and the icon top is 147.
+        /// Stacks the parts upward from the bottom of the inner area (inside the shadow padding):
+        /// description, then caption, then the icon 5 px above it. Each step reads the Top set by
+        /// the step before, so the order matters. At 424 high with no shadow and a 29 px caption,
+        /// the description is 183 tall at top 241, the caption top is 212 and the icon top is 147.
         /// </summary>
         public void ContolStyle()
         {
             {
                 LblInfo.Width = duiBaseControl1.Width;
-                LblInfo.Location = new System.Drawing.Point(0, Height - LblInfo.Height);
+                LblInfo.Location = new System.Drawing.Point(0, duiBaseControl1.Height - LblInfo.Height);
 
                 LblCaption.Width = duiBaseControl1.Width;
                 LblCaption.Location = new System.Drawing.Point(0, LblInfo.Top - LblCaption.Height);

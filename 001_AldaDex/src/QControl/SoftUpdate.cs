@@ -83,7 +83,7 @@ namespace AldaDex.QControl
         {
             try
             {
-                WebClient wc = new WebClient();
+                using WebClient wc = new WebClient();
                 using Stream st = wc.OpenRead(UpdateUrl);
                 XmlDocument xd = new XmlDocument();
                 xd.XmlResolver = null;
@@ -120,7 +120,7 @@ namespace AldaDex.QControl
         {
             try
             {
-                WebClient wc = new WebClient();
+                using WebClient wc = new WebClient();
                 using Stream st = wc.OpenRead(UpdateUrl);
                 XmlDocument xd = new XmlDocument();
                 xd.XmlResolver = null;
