@@ -182,7 +182,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ContextMenu_ConvertToExcel_OnAFreshCounter_ConvertsTheSelectedRowOnly()
+        public void ContextMenu_ConvertToExcel_OnAFreshCounter_ConvertsTheSelectedRowOnly_AndStartWaitsForTheStartedRow()
         {
             FrmMainPdf f = Open();
             Add(f, Pdf("A.pdf"));
@@ -199,6 +199,19 @@ namespace Tests
             Assert.True(File.Exists(Path.Combine(_dir, "B.xls")));
             Assert.Equal(ChangedState.None, Model(f, 0).ChangedState);
             Assert.False(File.Exists(Path.Combine(_dir, "A.xls")));
+
+            // 开始转换 on A (to images), then B selected while A converts: the upsell waits for A.
+            Menu(f, 5);
+            Grid(f).SelectedItem = Grid(f).Rows[0];
+            using (var vip = Ui.Answer<FrmVipMessageBox>(x => DialogResult.Cancel))
+            {
+                Ui.Call(f, "MenuToolItemClick", Ui.Field<ToolStripMenuItem>(f, "开始转换ToolStripMenuItem"), EventArgs.Empty);
+                Grid(f).SelectedItem = Grid(f).Rows[1];
+                // A busy UI thread holds A at its first label update, past the watcher's first look.
+                System.Threading.Thread.Sleep(500);
+                Ui.Pump(() => vip.Seen.Count > 0, 20);
+            }
+            Assert.Equal(ChangedResult.Success, Model(f, 0).ChangedResult);
         }
 
         [Fact]
@@ -349,6 +362,10 @@ namespace Tests
                 {
                     RowButton(f, 0, 6);
                     Assert.Equal("文件尚未转换，请先转换成功后再打开！", Ui.Field<Control>(Assert.Single(boxes.Seen), "LblMsg").Text);
+                    // An output on a network share keeps the leading \\ of its path.
+                    m.OutFileName = @"\\srv\share\My Report.txt";
+                    RowButton(f, 0, 6);
+                    Assert.Equal(@"\\srv\share\My Report.txt", m.OutFileName);
                 }
                 Menu(f, 4);
                 Start(f);

@@ -291,7 +291,7 @@ namespace AldaDex.FrmPart
                 // Hidden rows are not converted but still raise the queue count.
                 if (!GridFileList.Rows[i].RowControl.Visible)
                 {
-                    QueueManager.PdfQueueCount++;
+                    Interlocked.Increment(ref QueueManager.PdfQueueCount);
                     continue;
                 }
                 var model = GridFileList.Rows[i].Tag as QFileModel;
@@ -299,7 +299,7 @@ namespace AldaDex.FrmPart
                 // on to StartChanged.
                 if (model!=null&&model.PageCount==0)
                 {
-                    QueueManager.PdfQueueCount++;
+                    Interlocked.Increment(ref QueueManager.PdfQueueCount);
                     continue;
                 }
                 else
@@ -319,14 +319,27 @@ namespace AldaDex.FrmPart
                     // only after one full pass finds none.
                     isOk = true;
                     Thread.Sleep(100);
-                    for (int i = 0; i < GridFileList.Rows.Count; i++)
+                    // The rows are read on the UI thread, so files dropped in or rows deleted
+                    // meanwhile do not change the list under the loop. Once the form is gone,
+                    // Invoke throws and the watcher ends.
+                    try
                     {
-                        QFileModel model = GridFileList.Rows[i].Tag as QFileModel;
-                        if (model.ChangedState == ChangedState.Changing)
+                        this.Invoke(new MethodInvoker(() =>
                         {
-                            isOk = false;
-                            break;
-                        }
+                            for (int i = 0; i < GridFileList.Rows.Count; i++)
+                            {
+                                QFileModel model = GridFileList.Rows[i].Tag as QFileModel;
+                                if (model.ChangedState == ChangedState.Changing)
+                                {
+                                    isOk = false;
+                                    break;
+                                }
+                            }
+                        }));
+                    }
+                    catch (Exception)
+                    {
+                        return;
                     }
 
                 }

@@ -525,9 +525,8 @@ namespace AldaDex.FrmPart
                             bool isEnd = false; while (!isEnd)
                             {
                                 Thread.Sleep(100);
-                                // This reads SelectedItem on every poll, not the row that was
-                                // started, so changing the selection changes which row is watched.
-                                QFileModel fmodel = GridFileList.SelectedItem.Tag as QFileModel;
+                                // The row that was started is watched, whatever is selected since.
+                                QFileModel fmodel = model;
                                 if (fmodel != null)
                                 {
                                     isEnd = fmodel.ChangedState != ChangedState.Changing;

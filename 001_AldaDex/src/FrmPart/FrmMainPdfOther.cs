@@ -13,6 +13,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace AldaDex.FrmPart
@@ -378,8 +379,8 @@ namespace AldaDex.FrmPart
                 qFile.OutFileName = IoHelper.GetOutFile(outName);
             }
             // Collapses doubled separators. For example, a custom folder of "D:\" gives
-            // "D:\\a.pdf", which becomes "D:\a.pdf".
-            qFile.OutFileName = qFile.OutFileName.Replace("\\\\", "\\");
+            // "D:\\a.pdf", which becomes "D:\a.pdf". The leading pair of a network path stays.
+            qFile.OutFileName = Regex.Replace(qFile.OutFileName, @"(?<=.)\\\\", @"\");
             row.Tag = qFile;
             QFileStateItem cell = row.Cells[5].CellControl as QFileStateItem;
             if (cell != null)
@@ -531,15 +532,28 @@ namespace AldaDex.FrmPart
                                 {
                                     success = true;
                                     System.Threading.Thread.Sleep(100);
-                                    for (int i = 0; i < GridFileList.Rows.Count; i++)
+                                    // The rows are read on the UI thread, so files dropped in or rows
+                                    // deleted meanwhile do not change the list under the loop. Once the
+                                    // form is gone, Invoke throws and the watcher ends.
+                                    try
                                     {
-                                        QFileModel qfile = GridFileList.Rows[i].Tag as QFileModel;
-
-                                        if (qfile.ChangedState == ChangedState.Changing)
+                                        this.Invoke(new MethodInvoker(() =>
                                         {
-                                            success = false;
-                                            break;
-                                        }
+                                            for (int i = 0; i < GridFileList.Rows.Count; i++)
+                                            {
+                                                QFileModel qfile = GridFileList.Rows[i].Tag as QFileModel;
+
+                                                if (qfile.ChangedState == ChangedState.Changing)
+                                                {
+                                                    success = false;
+                                                    break;
+                                                }
+                                            }
+                                        }));
+                                    }
+                                    catch (Exception)
+                                    {
+                                        return;
                                     }
                                 }
                                 try
@@ -574,7 +588,8 @@ namespace AldaDex.FrmPart
                                         while (!success)
                                         {
                                             System.Threading.Thread.Sleep(100);
-                                            var qfile = GridFileList.SelectedItem.Tag as QFileModel;
+                                            // The row that was started is watched, whatever is selected since.
+                                            var qfile = qFile;
                                             if (qfile != null)
                                             {
                                                 success = qfile.ChangedState != ChangedState.Changing;
@@ -973,7 +988,7 @@ namespace AldaDex.FrmPart
                         {
                             _isShowErrorPwd = true;
                             BelvoTiaMessageBox.Show("密码错误", qFile.SetPdfPassword == "" ? "密码为空，请设置密码" : "密码输入错误！", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            QueueManager.PdfToOhterQueueCount++;
+                            System.Threading.Interlocked.Increment(ref QueueManager.PdfToOhterQueueCount);
                         }
                         break;
                     }
@@ -984,12 +999,12 @@ namespace AldaDex.FrmPart
                     // Hidden rows and rows whose PageCount is still 0 are not started. Each one
                     // raises PdfToOhterQueueCount by one to match the index gap it leaves, since
                     // QueueId is the row index.
-                    if (!GridFileList.Rows[i].RowControl.Visible) { QueueManager.PdfToOhterQueueCount++; continue; }
+                    if (!GridFileList.Rows[i].RowControl.Visible) { System.Threading.Interlocked.Increment(ref QueueManager.PdfToOhterQueueCount); continue; }
                     QFileModel qFile = GridFileList.Rows[i].Tag as QFileModel;
                     if (qFile != null)
                     {
 
-                        if (qFile.PageCount == 0) { QueueManager.PdfToOhterQueueCount++; continue; }
+                        if (qFile.PageCount == 0) { System.Threading.Interlocked.Increment(ref QueueManager.PdfToOhterQueueCount); continue; }
                     }
                     StartChanged(GridFileList.Rows[i]);
                 }
@@ -1003,14 +1018,27 @@ namespace AldaDex.FrmPart
                 {
                     success = true;
                     System.Threading.Thread.Sleep(100);
-                    for (int i = 0; i < GridFileList.Rows.Count; i++)
+                    // The rows are read on the UI thread, so files dropped in or rows deleted
+                    // meanwhile do not change the list under the loop. Once the form is gone,
+                    // Invoke throws and the watcher ends.
+                    try
                     {
-                        QFileModel qFile = GridFileList.Rows[i].Tag as QFileModel;
-                        if (qFile.ChangedState == ChangedState.Changing)
+                        this.Invoke(new MethodInvoker(() =>
                         {
-                            success = false;
-                            break;
-                        }
+                            for (int i = 0; i < GridFileList.Rows.Count; i++)
+                            {
+                                QFileModel qFile = GridFileList.Rows[i].Tag as QFileModel;
+                                if (qFile.ChangedState == ChangedState.Changing)
+                                {
+                                    success = false;
+                                    break;
+                                }
+                            }
+                        }));
+                    }
+                    catch (Exception)
+                    {
+                        return;
                     }
                 }
                 try

@@ -135,7 +135,7 @@ namespace AldaDex.FrmPart
             for (int i = 0; i < GridFileList.Rows.Count; i++)
             {
                 QFileModel qFile = GridFileList.Rows[i].Tag as QFileModel;
-                if (qFile != null && qFile.PageCount == 0) { QueueManager.ToPdfQueueCount++; continue; }
+                if (qFile != null && qFile.PageCount == 0) { System.Threading.Interlocked.Increment(ref QueueManager.ToPdfQueueCount); continue; }
                 StartChanged(GridFileList.Rows[i]);
             }
 
@@ -147,14 +147,27 @@ namespace AldaDex.FrmPart
                 {
                     success = true;
                     System.Threading.Thread.Sleep(100);
-                    for (int i = 0; i < GridFileList.Rows.Count; i++)
+                    // The rows are read on the UI thread, so files dropped in or rows deleted
+                    // meanwhile do not change the list under the loop. Once the form is gone,
+                    // Invoke throws and the watcher ends.
+                    try
                     {
-                        QFileModel qFile = GridFileList.Rows[i].Tag as QFileModel;
-                        if (qFile.ChangedState == ChangedState.Changing)
+                        this.Invoke(new MethodInvoker(() =>
                         {
-                            success = false;
-                            break;
-                        }
+                            for (int i = 0; i < GridFileList.Rows.Count; i++)
+                            {
+                                QFileModel qFile = GridFileList.Rows[i].Tag as QFileModel;
+                                if (qFile.ChangedState == ChangedState.Changing)
+                                {
+                                    success = false;
+                                    break;
+                                }
+                            }
+                        }));
+                    }
+                    catch (Exception)
+                    {
+                        return;
                     }
                 }
                 try

@@ -59,10 +59,10 @@ namespace AldaDex.FrmPart
                }));
                
                }
-               catch(Exception)
+               catch(Exception ex)
                {
                    // Invoke throws once the form's handle is gone, so a failure in this fallback
-                   // is swallowed.
+                   // is swallowed. Otherwise the list unlocks and the failure is shown.
                    try
                    {
                this.Invoke(new MethodInvoker(() =>
@@ -75,6 +75,7 @@ namespace AldaDex.FrmPart
                    belvoTiaPanel1.Enabled = true;
                    belvoTiaCheckBox2.Enabled = belvoTiaCheckBox1.Enabled = duiTextBox1.Enabled = isVip;
                }));
+                   BelvoTiaMessageBox.Show("加载失败", ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error, this);
                    }
                    catch
                    {

@@ -8,6 +8,7 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace AldaDex.QTemplate
@@ -140,8 +141,9 @@ namespace AldaDex.QTemplate
                         case "输出":
                             {
                                 // Collapses doubled backslashes into single ones before the path
-                                // is checked and passed to Explorer.
-                                item.OutFileName = item.OutFileName.Replace("\\\\", "\\");
+                                // is checked and passed to Explorer; the leading pair of a network
+                                // path (\\server\share) stays.
+                                item.OutFileName = Regex.Replace(item.OutFileName, @"(?<=.)\\\\", @"\");
                                 // An empty output name means the file has not been converted yet.
                                 if (item.OutFileName == "")
                                 {

@@ -74,18 +74,22 @@ namespace AldaDex.QTemplate
                         if (IsneedPassword)
                         {
                             rowData.IsNeedPassword = true;
-                            for (int i = 0; i < this.Cell.DSkinGridListRow.Cells.Count; i++)
+                            // The cells are changed on the UI thread.
+                            this.Invoke(new MethodInvoker(() =>
                             {
-                                if (this.Cell.DSkinGridListRow.Cells[i].CellControl is QFileStateItem)
+                                for (int i = 0; i < this.Cell.DSkinGridListRow.Cells.Count; i++)
                                 {
-                                    this.Cell.DSkinGridListRow.Cells[i].Value = "设置密码";
+                                    if (this.Cell.DSkinGridListRow.Cells[i].CellControl is QFileStateItem)
+                                    {
+                                        this.Cell.DSkinGridListRow.Cells[i].Value = "设置密码";
+                                    }
+                                    if (this.Cell.DSkinGridListRow.Cells[i].CellControl is QFileNameItem)
+                                    {
+                                        var nameCell = this.Cell.DSkinGridListRow.Cells[i].CellControl as QFileNameItem;
+                                        nameCell.ChangedIco();
+                                    }
                                 }
-                                if (this.Cell.DSkinGridListRow.Cells[i].CellControl is QFileNameItem)
-                                {
-                                    var nameCell = this.Cell.DSkinGridListRow.Cells[i].CellControl as QFileNameItem;
-                                    nameCell.ChangedIco();
-                                }
-                            }
+                            }));
                         }
                         // Tests the row flag rather than the local result, so a row already
                         // flagged takes the password path even if this check says otherwise.
@@ -122,23 +126,27 @@ namespace AldaDex.QTemplate
                     {
                         rowData.PageCase[i] = i + 1;
                     }
-                    this.Cell.DSkinGridListRow.Tag = rowData;
-                    this.Cell.Value = rowData.PageCount;
-                    // The page-range cell follows this count cell (column 3, or 4 in FrmMainPdfOther);
-                    // the count check and type tests guard that index.
-                    int pick = this.Cell.DSkinGridListRow.Cells.IndexOf(this.Cell) + 1;
-                    if (this.Cell.DSkinGridListRow.Cells.Count > pick)
+                    // The cells are filled on the UI thread.
+                    this.Invoke(new MethodInvoker(() =>
                     {
-                        if (this.Cell.DSkinGridListRow.Cells[pick].CellControl is QFilePageSelected && fileExis != FileExis.JPG && fileExis != FileExis.TXT)
+                        this.Cell.DSkinGridListRow.Tag = rowData;
+                        this.Cell.Value = rowData.PageCount;
+                        // The page-range cell follows this count cell (column 3, or 4 in FrmMainPdfOther);
+                        // the count check and type tests guard that index.
+                        int pick = this.Cell.DSkinGridListRow.Cells.IndexOf(this.Cell) + 1;
+                        if (this.Cell.DSkinGridListRow.Cells.Count > pick)
                         {
-                            // Produces e.g. "1-12". Images and text get no range.
-                            this.Cell.DSkinGridListRow.Cells[pick].Value =string.Format("1-{0}", rowData.PageCount);
+                            if (this.Cell.DSkinGridListRow.Cells[pick].CellControl is QFilePageSelected && fileExis != FileExis.JPG && fileExis != FileExis.TXT)
+                            {
+                                // Produces e.g. "1-12". Images and text get no range.
+                                this.Cell.DSkinGridListRow.Cells[pick].Value =string.Format("1-{0}", rowData.PageCount);
+                            }
+                            if (this.Cell.DSkinGridListRow.Cells[pick].CellControl is QFilePageChoice && fileExis != FileExis.JPG && fileExis != FileExis.TXT)
+                            {
+                                this.Cell.DSkinGridListRow.Cells[pick].Value = "页码选择";
+                            }
                         }
-                        if (this.Cell.DSkinGridListRow.Cells[pick].CellControl is QFilePageChoice && fileExis != FileExis.JPG && fileExis != FileExis.TXT)
-                        {
-                            this.Cell.DSkinGridListRow.Cells[pick].Value = "页码选择";
-                        }
-                    }
+                    }));
 
 
                 }

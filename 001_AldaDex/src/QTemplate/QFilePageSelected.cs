@@ -405,7 +405,7 @@ namespace AldaDex.QTemplate
             this.duiTextBox2.Name = "duiTextBox2";
             this.duiTextBox2.SelectionBackColor = System.Drawing.Color.DodgerBlue;
             this.duiTextBox2.Size = new System.Drawing.Size(25, 13);
-            this.duiTextBox2.Text = "0";
+            this.duiTextBox2.Text = "1";
             this.duiTextBox2.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
             // QFilePageSelected

@@ -9,6 +9,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -133,10 +134,12 @@ namespace AldaDex.QTemplate
                         // false, so a click on the row reports the output as missing.
                         qPdfFileModel.OutFileName = "";
                     }
-                    this.duiBaseControl1.ToolTip = "打开输出文件";
+                    // Only a successful row offers its output; a failed one shows the failure.
+                    bool isSuccess = qPdfFileModel.ChangedResult == ChangedResult.Success;
+                    this.duiBaseControl1.ToolTip = isSuccess ? "打开输出文件" : "";
 
-                    this.duiBaseControl1.Cursor = Cursors.Hand;
-                    this.LblStartEnd.Text = "完成 (打开)";
+                    this.duiBaseControl1.Cursor = isSuccess ? Cursors.Hand : Cursors.Default;
+                    this.LblStartEnd.Text = isSuccess ? "完成 (打开)" : qPdfFileModel.IsPasswordOk ? "未知错误" : "密码错误";
                     this.duiLabel1.Visible = this.duiProgressBar1.Visible = false;
 
                 }
@@ -155,7 +158,8 @@ namespace AldaDex.QTemplate
                 try
                 {
                     // These are static events: each loaded row adds its own handler, and every
-                    // report reaches all of them. Exceptions from subscribing are swallowed.
+                    // report reaches all of them until the row is disposed. Exceptions from
+                    // subscribing are swallowed.
                     PdfVisionTools.ConvertProgressMD += ConvertProgressDe;
                     GPdfFocusTools.ConvertProgressMD += ConvertProgressDe;
 
@@ -225,12 +229,16 @@ namespace AldaDex.QTemplate
             // The progress events are static and every row subscribes to them, so each row shows
             // only the reports whose file name matches its own QFileName. QFileName is assigned in
             // StartPdfTo, StartToPdf and StartImgTo; StartPdfOtherControl leaves it as it was.
+            // The reports come from the converting thread, so the controls change on the UI thread.
             if (QFileName == pdfFile)
             {
-                duiLabel1.Text = string.Format("{0}%", ProgressInt);
-                // The bar's Maximum is set to 100 in the constructor, so reports are expected in
-                // the range 0 to 100.
-                duiProgressBar1.Value = ProgressInt;
+                Invoke((MethodInvoker)(() =>
+                {
+                    duiLabel1.Text = string.Format("{0}%", ProgressInt);
+                    // The bar's Maximum is set to 100 in the constructor, so reports are expected in
+                    // the range 0 to 100.
+                    duiProgressBar1.Value = ProgressInt;
+                }));
             }
         }
         #endregion
@@ -340,14 +348,15 @@ namespace AldaDex.QTemplate
                     }
                     // A row finished earlier is not converted again, but it still advances the
                     // counter so that the jobs behind it can start.
-                    QueueManager.PdfQueueCount++;
+                    Interlocked.Increment(ref QueueManager.PdfQueueCount);
                     return;
                 }
                 // The label switches to running only after the row's turn has come.
                 Invoke((MethodInvoker)(() => { LblStartEnd.Text = "正在转换"; }));
                 // Collapses doubled backslashes, so a path holding two in a row, such as
-                // D:\out\\a.docx, reaches the converter as D:\out\a.docx.
-                qPdfFileModel.OutFileName = qPdfFileModel.OutFileName.Replace(@"\\", @"\");
+                // D:\out\\a.docx, reaches the converter as D:\out\a.docx. The leading pair of a
+                // network path (\\server\share) stays.
+                qPdfFileModel.OutFileName = Regex.Replace(qPdfFileModel.OutFileName, @"(?<=.)\\\\", @"\");
                 //转换类型
                 string state = "";
                 bool ll = false;
@@ -477,7 +486,7 @@ namespace AldaDex.QTemplate
                 // that returns without it leaves every later QueueId in the wait loop. The row is
                 // marked Changed before the counter moves, so the next job already sees this row
                 // as finished.
-                QueueManager.PdfQueueCount++;
+                Interlocked.Increment(ref QueueManager.PdfQueueCount);
                 IsVipMessageBox();
 
             })
@@ -577,7 +586,7 @@ namespace AldaDex.QTemplate
                     }
                     // A finished row still advances ToPdfQueueCount so that the jobs behind it can
                     // start.
-                    QueueManager.ToPdfQueueCount++;
+                    Interlocked.Increment(ref QueueManager.ToPdfQueueCount);
                     return;
                 }
                 Invoke((MethodInvoker)(() => { LblStartEnd.Text = "正在转换"; }));
@@ -666,7 +675,7 @@ namespace AldaDex.QTemplate
                 this.DSkinGridListCell.DSkinGridListRow.Tag = qPdfFileModel;
                 // This is the single increment for a converted row; the row is already marked
                 // Changed.
-                QueueManager.ToPdfQueueCount++;
+                Interlocked.Increment(ref QueueManager.ToPdfQueueCount);
                 IsVipMessageBox();
 
             })
@@ -933,7 +942,7 @@ namespace AldaDex.QTemplate
                     }
                     // A finished row still advances PdfToOhterQueueCount so that the jobs behind
                     // it can start.
-                    QueueManager.PdfToOhterQueueCount++;
+                    Interlocked.Increment(ref QueueManager.PdfToOhterQueueCount);
                     return;
                 }
                 Invoke((MethodInvoker)(() => { LblStartEnd.Text = "正在转换"; }));
@@ -970,7 +979,7 @@ namespace AldaDex.QTemplate
                         if (qPdfFileModel.SetPdfPassword == "")
                         {
                             state = "设置密码";
-                            LblStartEnd.ForeColor = Color.FromArgb(255, 0, 0);
+                            Invoke((MethodInvoker)(() => { LblStartEnd.ForeColor = Color.FromArgb(255, 0, 0); }));
                             break;
                         }
                         // The name returned by GetOutFile replaces OutFileName, so a later click
@@ -1056,7 +1065,7 @@ namespace AldaDex.QTemplate
                             // This return skips the common tail, so it marks the row and advances
                             // PdfToOhterQueueCount itself; IsVipMessageBox is not called on this
                             // path.
-                            QueueManager.PdfToOhterQueueCount++;
+                            Interlocked.Increment(ref QueueManager.PdfToOhterQueueCount);
                             return;
                         }
                     }
@@ -1092,7 +1101,7 @@ namespace AldaDex.QTemplate
                 this.DSkinGridListCell.DSkinGridListRow.Tag = qPdfFileModel;
                 // This is the single increment for the common tail; the early return for encrypted
                 // files makes its own.
-                QueueManager.PdfToOhterQueueCount++;
+                Interlocked.Increment(ref QueueManager.PdfToOhterQueueCount);
                 IsVipMessageBox();
 
             })
@@ -1124,14 +1133,17 @@ namespace AldaDex.QTemplate
             }
 
             //更改当前状态为正在工作
-            this.duiProgressBar1.Value = 0;
-            this.duiLabel1.Text = "0%";
-            this.duiLabel1.Visible = this.duiProgressBar1.Visible = true;
-            this.LblStartEnd.Visible = true;
-            this.LblStartEnd.Text = "等待转换";
-            this.duiBaseControl1.ToolTip = "";
-            duiBaseControl1.Cursor = Cursors.Default;
-            LblStartEnd.ForeColor = Color.FromArgb(0, 163, 234);
+            if (qPdfFileModel.ChangedState == ChangedState.Changing)
+            {
+                this.duiProgressBar1.Value = 0;
+                this.duiLabel1.Text = "0%";
+                this.duiLabel1.Visible = this.duiProgressBar1.Visible = true;
+                this.LblStartEnd.Visible = true;
+                this.LblStartEnd.Text = "等待转换";
+                this.duiBaseControl1.ToolTip = "";
+                duiBaseControl1.Cursor = Cursors.Default;
+                LblStartEnd.ForeColor = Color.FromArgb(0, 163, 234);
+            }
 
             //判断是否有需要创建的文件夹
             string path = qPdfFileModel.OutFileName.Substring(0, qPdfFileModel.OutFileName.LastIndexOf(Path.DirectorySeparatorChar) + 1);
@@ -1165,7 +1177,7 @@ namespace AldaDex.QTemplate
                     }
                     // A finished row still advances ImgQueueCount so that the jobs behind it can
                     // start.
-                    QueueManager.ImgQueueCount++;
+                    Interlocked.Increment(ref QueueManager.ImgQueueCount);
                     return;
                 }
                 Invoke((MethodInvoker)(() =>
@@ -1243,7 +1255,7 @@ namespace AldaDex.QTemplate
                 this.DSkinGridListCell.DSkinGridListRow.Tag = qPdfFileModel;
                 // This is the single increment for a converted row; the row is already marked
                 // Changed.
-                QueueManager.ImgQueueCount++;
+                Interlocked.Increment(ref QueueManager.ImgQueueCount);
                 IsVipMessageBox();
 
 
@@ -1512,6 +1524,9 @@ namespace AldaDex.QTemplate
             {
                 components.Dispose();
             }
+            // A disposed row no longer takes the shared progress reports.
+            PdfVisionTools.ConvertProgressMD -= ConvertProgressDe;
+            GPdfFocusTools.ConvertProgressMD -= ConvertProgressDe;
             base.Dispose(disposing);
         }
 
