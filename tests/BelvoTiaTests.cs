@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using BelvoTia.IBase;
+using BelvoTia.ICommon;
 using BelvoTia.IControl;
 using BelvoTia.IHelper;
 using DSkin.DirectUI;
@@ -165,6 +166,13 @@ namespace Tests
                     Assert.Equal(Color.Blue.ToArgb(), turned.GetPixel(25, 80).ToArgb());
                 }
             }
+        }
+
+        [Fact]
+        public void AvatarFileNameKeepsEveryDottedPartOfTheUserName()
+        {
+            Assert.Equal("li.si.png", DUserInfo.GetAvatarFilename("li.si"));
+            Assert.NotEqual(DUserInfo.GetAvatarFilename("li.si"), DUserInfo.GetAvatarFilename("li.wu"));
         }
     }
 }

@@ -337,7 +337,7 @@ namespace BelvoTia.ICommon
 
         public static string GetAvatarFilename(string strUsername)
         {
-            return Path.ChangeExtension(CUtility.rxFilenameEscape.Replace(strUsername, "_"), strAvatarFileFormat);
+            return CUtility.rxFilenameEscape.Replace(strUsername, "_") + "." + strAvatarFileFormat;
         }
 
 
