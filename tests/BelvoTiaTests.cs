@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using BelvoTia.IBase;
 using BelvoTia.ICommon;
@@ -173,6 +175,13 @@ namespace Tests
         {
             Assert.Equal("li.si.png", DUserInfo.GetAvatarFilename("li.si"));
             Assert.NotEqual(DUserInfo.GetAvatarFilename("li.si"), DUserInfo.GetAvatarFilename("li.wu"));
+        }
+
+        [Fact]
+        public void ShellFileInfoHasTheNativeLayout()
+        {
+            // HICON hIcon, int iIcon, DWORD dwAttributes, then the two strings.
+            Assert.Equal(IntPtr.Size + 4, Marshal.OffsetOf(typeof(SHFILEINFO), "dwAttributes").ToInt32());
         }
     }
 }

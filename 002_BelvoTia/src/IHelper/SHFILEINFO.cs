@@ -13,7 +13,7 @@ namespace BelvoTia.IHelper
     {
         public IntPtr hIcon;
         //文件图标句柄
-        public IntPtr iIcon;
+        public int iIcon;
         //图标索引号
         public uint dwAttributes;
         //文件属性
