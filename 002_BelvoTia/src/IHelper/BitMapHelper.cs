@@ -82,9 +82,15 @@ namespace BelvoTia.IHelper
             try
             {
                 WebRequest webRequest = WebRequest.Create(url);
-                WebResponse webResponse = webRequest.GetResponse();
-                System.IO.Stream stream = webResponse.GetResponseStream();
-                return Image.FromStream(stream);
+                using (WebResponse webResponse = webRequest.GetResponse())
+                {
+                    System.IO.Stream stream = webResponse.GetResponseStream();
+                    // Decoded from a copy in memory, because an image may read its stream after
+                    // the response is closed.
+                    MemoryStream copy = new MemoryStream();
+                    stream.CopyTo(copy);
+                    return Image.FromStream(copy);
+                }
             }
             catch
             {
@@ -106,12 +112,13 @@ namespace BelvoTia.IHelper
                 streamLength = (int)fileStream.Length;
                 byte[] image = new byte[streamLength];
                 fileStream.Read(image, 0, streamLength);
-                Image sourPhoto = Image.FromStream(new MemoryStream(image));
                 fileStream.Close();
+                Image sourPhoto = Image.FromStream(new MemoryStream(image));
 
                 // Copying into a new Bitmap detaches the result from the memory stream used for
                 // decoding. Returns null on any failure.
                 Bitmap map1 = new Bitmap(sourPhoto);
+                sourPhoto.Dispose();
 
                 return map1;
             }
