@@ -88,9 +88,8 @@ namespace BelvoTia.IControl
                               }
                               else
                               {
-                                  // With no break, the last item containing the text sets the
-                                  // scroll position, replacing the first-match position from
-                                  // IsContains.
+                                  // The first item containing the text sets the scroll
+                                  // position, as IsContains does.
                                   for (var k = 0; k < Items.Count; k++)
                                   {
                                       // 如果内容 包含的话 设置滚动条的值
@@ -99,6 +98,7 @@ namespace BelvoTia.IControl
                                           // Scroll value is the item's share of the list, e.g.
                                           // item 5 of 20 gives 0.25; it stays below 1.
                                           this.InnerListBox.Value = k * 1.0 / this.Items.Count;
+                                          break;
                                       }
                                   }
                               }
@@ -154,8 +154,9 @@ namespace BelvoTia.IControl
                 // Translucent silver overlay, shaped with the control's radius and round style,
                 // marks the disabled state.
                 using (var sb = new SolidBrush(Color.FromArgb(100,Color.Silver)))
+                using (var path = DSkin.Common.GraphicsPathHelper.CreatePath(this.ClientRectangle, this.DuiBackgroundRender.Radius, this.RoundStyle, true))
                 {
-                    e.Graphics.FillPath(sb, DSkin.Common.GraphicsPathHelper.CreatePath(this.ClientRectangle, this.DuiBackgroundRender.Radius, this.RoundStyle, true));
+                    e.Graphics.FillPath(sb, path);
                 }
             }
             base.OnLayeredPaint(e);
