@@ -390,8 +390,9 @@ namespace BelvoTia.IControl
             if (!Enabled)
             {
                 using (Brush suBrush = new SolidBrush(Color.FromArgb(100, Color.Silver)))
+                using (System.Drawing.Drawing2D.GraphicsPath path = GraphicsPathHelper.CreatePath(ClientRectangle, this.DuiBackgroundRender.Radius, RoundStyle.All, true))
                 {
-                    e.Graphics.FillPath(suBrush, GraphicsPathHelper.CreatePath(ClientRectangle, this.DuiBackgroundRender.Radius, RoundStyle.All, true));
+                    e.Graphics.FillPath(suBrush, path);
                 }
             }
             else {
@@ -467,7 +468,11 @@ namespace BelvoTia.IControl
                     this._innertTextBox.KeyPress+=(s , e) =>{
                         this.OnInnertTextKeyPress(e);
                     };
-                    this._innertTextBox.GotFocus += (s, e) => SetToolTip();
+                    this._innertTextBox.GotFocus += (s, e) =>
+                    {
+                        this.DuiBackgroundRender.BorderColor = FocusedBorderColor;
+                        SetToolTip();
+                    };
 
                     // The border is reset first, then SetToolTip may replace it with
                     // RegexErrorColor if the text fails the pattern.
@@ -494,7 +499,7 @@ namespace BelvoTia.IControl
             {
                 if (System.Text.RegularExpressions.Regex.IsMatch(this._innertTextBox.Text, this.RegexExpression))
                 {
-                    this.DuiBackgroundRender.BorderColor = UnFocusedBorderColor;
+                    this.DuiBackgroundRender.BorderColor = this._innertTextBox.Focused ? FocusedBorderColor : UnFocusedBorderColor;
 
                     // An empty string clears the tooltip.
                     dSkinToolTip1.SetToolTip(this._innertTextBox, "");
