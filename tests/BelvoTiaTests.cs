@@ -171,6 +171,28 @@ namespace Tests
         }
 
         [Fact]
+        public void DatePickerShowsItsDateAfterACreationAndAfterAClear()
+        {
+            var picker = new BelvoTiaDateTimePicker();
+            // Made in code: the inner picker's own format (Time) shows the current value.
+            Assert.Equal(picker.DateTime.ToString("HH:mm:ss"), picker.Text);
+            picker.Format = DateTimePickerFormat.Custom;
+            picker.CustomFormat = "yyyy-MM-dd";
+            var chooser = Ui.Field<BelvoTiaDateTimeChoser>(picker, "_dateTimeChoser");
+
+            chooser.IsClear = true;
+            Assert.Equal("", picker.Text);
+            var day = new DateTime(2024, 5, 6);
+            chooser.MonthCalendar.SetDate(day);
+            Ui.Call(chooser.MonthCalendar, "OnDateSelected", new DateRangeEventArgs(day, day));
+            Assert.Equal("2024-05-06", picker.Text);
+
+            chooser.IsClear = true;
+            picker.DateTime = new DateTime(2025, 1, 2);
+            Assert.Equal("2025-01-02", picker.Text);
+        }
+
+        [Fact]
         public void AvatarFileNameKeepsEveryDottedPartOfTheUserName()
         {
             Assert.Equal("li.si.png", DUserInfo.GetAvatarFilename("li.si"));

@@ -65,10 +65,10 @@ namespace BelvoTia.IControl
 
         private void monthCalendar1_DateSelected(object sender, DateRangeEventArgs e)
         {
-            // Raised before the flag resets, so handlers still see IsClear true when a pick
+            // The flag resets before the event, so handlers see IsClear false when a pick
             // follows a clear.
-            OnDateSelected(e);
             IsClear = false;
+            OnDateSelected(e);
         }
         public event EventHandler<DateRangeEventArgs> DateSelected;
         public void OnDateSelected(DateRangeEventArgs e)

@@ -62,6 +62,8 @@ namespace BelvoTia.IControl
             this.SizeChanged += (s,e)=>{
                 SetLocation();
             };
+            // Replaces the designer's sample text with the current value.
+            this.SetDataTimeInfo();
         }
 
         private void SetLocation(){
@@ -129,6 +131,9 @@ namespace BelvoTia.IControl
                     this.DateTimePicker.Value = value;
                     if(this._dateTimeChoser != null){
                         this._dateTimeChoser.MonthCalendar.SetDate(value);
+                        // A date set in code ends a clear, so the button shows it again.
+                        this._dateTimeChoser.IsClear = false;
+                        this.SetDataTimeInfo();
                     }
                 }
                 catch{}
@@ -343,6 +348,11 @@ namespace BelvoTia.IControl
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                // The drop-down is a window of its own; it disposes the hosted calendar with it.
+                toolStripDropDown.Dispose();
             }
             base.Dispose(disposing);
         }
