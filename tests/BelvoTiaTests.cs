@@ -34,6 +34,13 @@ namespace Tests
             Ui.Call(element, "OnMouseClick", new DuiMouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
         }
 
+        private static void Drag(Control control, Point from, Point to)
+        {
+            Ui.Call(control, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, from.X, from.Y, 0));
+            Ui.Call(control, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, to.X, to.Y, 0));
+            Ui.Call(control, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, to.X, to.Y, 0));
+        }
+
         [Fact]
         public void MenuSelectsOneItemAtATime()
         {
@@ -190,6 +197,31 @@ namespace Tests
             chooser.IsClear = true;
             picker.DateTime = new DateTime(2025, 1, 2);
             Assert.Equal("2025-01-02", picker.Text);
+        }
+
+        [Fact]
+        public void CropperCutsTheSelectionOutOfTheImageAsShown()
+        {
+            using (var cropper = new BelvoTiaImageCropper { Size = new Size(200, 100) })
+            using (var image = new Bitmap(100, 100))
+            {
+                using (Graphics g = Graphics.FromImage(image))
+                {
+                    g.Clear(Color.Blue);
+                    g.FillRectangle(Brushes.Red, 0, 0, 25, 100);
+                }
+                var crops = new List<Bitmap>();
+                cropper.OnSelectedImage += crops.Add;
+                // Zoomed, the square image stands from x 50 to 150: its red quarter from 50 to 75.
+                cropper.Image = image;
+                Drag(cropper, new Point(52, 10), new Point(72, 30));
+                // A square taller than the control is cut to the control's height.
+                Drag(cropper, new Point(10, 10), new Point(160, 90));
+
+                Assert.Equal(2, crops.Count);
+                Assert.Equal(Color.Red.ToArgb(), crops[0].GetPixel(10, 10).ToArgb());
+                Assert.Equal(new Size(150, 100), crops[1].Size);
+            }
         }
 
         [Fact]

@@ -158,10 +158,17 @@ namespace BelvoTia.IControl
             if (_selectImageRect.IsEmpty) return;
             try
             {
-                Graphics gr = pMiddle.CreateGraphics();
-                // The image is rescaled to exactly the control's Width by Height, so the
-                // selection, kept in control coordinates, indexes straight into its pixels.
-                Bitmap bm = new Bitmap(Image, new Size(this.Width, this.Height));
+                using Graphics gr = pMiddle.CreateGraphics();
+                // The image is drawn zoomed into a bitmap of the control's Width by Height, where
+                // the control shows it, so the selection, kept in control coordinates, indexes
+                // straight into its pixels.
+                using Bitmap bm = new Bitmap(this.Width, this.Height);
+                using (Graphics g = Graphics.FromImage(bm))
+                {
+                    float scale = Math.Min((float)this.Width / Image.Width, (float)this.Height / Image.Height);
+                    int width = (int)(Image.Width * scale), height = (int)(Image.Height * scale);
+                    g.DrawImage(Image, (this.Width - width) / 2, (this.Height - height) / 2, width, height);
+                }
                 // Clone throws when the selection is empty or reaches past the bitmap. The catch
                 // below then drops the crop, and no listener is called.
                 Bitmap showImage = bm.Clone(_selectImageRect, System.Drawing.Imaging.PixelFormat.DontCare);
@@ -272,7 +279,11 @@ namespace BelvoTia.IControl
                 // The selection is cut out of the clip before the whole control is filled with
                 // 150-alpha black, so only the outside is dimmed. The cut-out path is rounded on
                 // all corners, with a corner size equal to the selection width.
-                e.Graphics.ExcludeClip(new Region(DSkin.Common.GraphicsPathHelper.CreatePath(rect, rect.Width, DSkin.Common.RoundStyle.All, true)));
+                using (GraphicsPath path = DSkin.Common.GraphicsPathHelper.CreatePath(rect, rect.Width, DSkin.Common.RoundStyle.All, true))
+                using (Region region = new Region(path))
+                {
+                    e.Graphics.ExcludeClip(region);
+                }
 
                 using (SolidBrush brush = new SolidBrush(Color.FromArgb(150, Color.Black)))
                 {
@@ -511,7 +522,7 @@ namespace BelvoTia.IControl
         /// <summary>
         /// Shifts the selection back inside the control. Right and bottom are checked first, then
         /// left and top, so when the selection is larger than the control the left and top edges
-        /// win and are set to 1. In a 300 px wide control, X = 250 with width 80 moves to X = 220.
+        /// win and are set to 0. In a 300 px wide control, X = 250 with width 80 moves to X = 220.
         /// </summary>
         private void SetSelectRecSite()
         {
@@ -531,12 +542,12 @@ namespace BelvoTia.IControl
             }
             if (rect.X < 0)
             {
-                rect.X = 1;
+                rect.X = 0;
                 isMove = true;
             }
             if (rect.Y < 0)
             {
-                rect.Y = 1;
+                rect.Y = 0;
                 isMove = true;
             }
             if (isMove)
