@@ -89,6 +89,17 @@ namespace Tests
         }
 
         [Fact]
+        public void MenuItemOutsideAMenuCollapsesToItsTitle()
+        {
+            var item = new IBootStrapItem { Height = 100 };
+            item.IsOpen = false;
+            Ui.Pump(() => item.Height == item.TitleHeight, 10);
+            item.Height = 100;
+            item.TitleHeight = 30;
+            Ui.Pump(() => item.Height == 30, 10);
+        }
+
+        [Fact]
         public void TextBoxCheckMarksTheBorderWhileTheTextFailsThePattern()
         {
             var box = new BelvoTiaTextBox { Isregex = true, RegexExpression = @"^1\d{10}$", RegexName = "手机号" };

@@ -489,7 +489,7 @@ namespace BelvoTia.IControl
                         MenuTitle.Borders.LeftWidth = HostMenuList.SelectedLeftWidth;
                         this.duiPictureBox1.BackgroundImage = SelectedHeadImage;
                         this.MenuTitle.HoverColor = this.MenuTitle.PressColor = this.MenuTitle.BaseColor = SelectedColor;
-                        this.MenuTitle.ForeColor = FontNormalColor;
+                        this.MenuTitle.ForeColor = FontSelectedColor;
                         MenuTitle.Borders.LeftColor = HostMenuList.SelectedLeftColor;
                         // Selecting a title clears the selection and sub-item selection of every
                         // other entry. Every item in the host list is cast to IBootStrapItem, so
@@ -568,7 +568,7 @@ namespace BelvoTia.IControl
                     // 108. Any overshoot below the title height is caught by the snap in the else
                     // branch.
                     this.Height -= (this.Height + 5) / 5;
-                    if (HostMenuList.IsTextPadLeft)
+                    if (HostMenuList != null && HostMenuList.IsTextPadLeft)
                     {
                         this.MenuTitle.TextInnerPadding = new Padding(HostMenuList.TextPadLeft, this.MenuTitle.TextInnerPadding.Top, this.MenuTitle.TextInnerPadding.Right, this.MenuTitle.TextInnerPadding.Bottom);
                     }
@@ -591,8 +591,9 @@ namespace BelvoTia.IControl
         {
             this.isShow = true;
             this.isHide = false;
-            // The open height is the title plus the sum of all sub-item heights. With no sub-items
-            // it equals the title height, so opening changes nothing.
+            // The open height is the title plus the sum of all sub-item heights, with the sub-items
+            // given at most ListMaxHeight (the list scrolls past it). With no sub-items it equals
+            // the title height, so opening changes nothing.
             int maxHeight = this.MenuTitle.Height;
             for (int i = 0; i < MenuList.Items.Count; i++)
             {
@@ -604,6 +605,7 @@ namespace BelvoTia.IControl
                     this.MenuTitle.TextInnerPadding = new Padding(HostMenuList.TextPadLeft + 10, this.MenuTitle.TextInnerPadding.Top, this.MenuTitle.TextInnerPadding.Right, this.MenuTitle.TextInnerPadding.Bottom);
                 }
             }
+            maxHeight = Math.Min(maxHeight, this.MenuTitle.Height + ListMaxHeight);
             #region 动态
             // Mirrors HideControl. The isShow check lets a later HideControl cancel an opening
             // that is still running.
@@ -904,9 +906,9 @@ namespace BelvoTia.IControl
         }
         void ItemMouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            // The IsSelected setter leaves FontNormalColor on the title, so the selected font
-            // colour and image are set again after it. Clearing SelectedSubItem afterwards only
-            // repaints sub-items and does not change IsSelected.
+            // The IsSelected setter styles the title only inside a host menu, so the selected
+            // font colour and image are set again after it. Clearing SelectedSubItem afterwards
+            // only repaints sub-items and does not change IsSelected.
             this.IsSelected = true;
             this.MenuTitle.HoverColor = this.MenuTitle.PressColor = this.MenuTitle.BaseColor = SelectedColor;
             this.MenuTitle.ForeColor = FontSelectedColor;
