@@ -43,7 +43,7 @@ namespace BelvoTia.IControl
             this.LblMarkName.Left = this.PicHead.Width + this.PicHead.Left + 4;
             this.BtnClose.Left = this.LblMarkName.Width + this.LblMarkName.Left + 4;
             this.LblMarkName.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.BtnClose.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            this.BtnClose.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 
             this.BtnClose.Visible = false;
             this.BackColor = Color.Transparent;

@@ -19,6 +19,7 @@ namespace BelvoTia.IControl
         /// 是否闪烁
         /// </summary>
         public bool _isTwinkle = false;
+        private bool _isTwinkleRunning = false;
         private Color _itemNomalBackColor = System.Drawing.Color.Transparent;
         private Color _itemMoveBackColor = System.Drawing.Color.FromArgb(120, 252, 240, 193);
         private Color _itemSelectBackColor = System.Drawing.Color.FromArgb(255, 252, 240, 193);
@@ -166,8 +167,11 @@ namespace BelvoTia.IControl
                 // The shake animation only runs at run time, so the designer is left untouched.
                 if (!this.DesignMode)
                 {
-                    if (_isTwinkle)
+                    // A shake still running (also one just turned off and not yet stopped) is
+                    // kept rather than started twice.
+                    if (_isTwinkle && !_isTwinkleRunning)
                     {
+                        _isTwinkleRunning = true;
                         // Step counter captured by the effect callback: 0 moves the avatar left
                         // and down 3 pixels, 1 returns it, 2 moves it right and down 3, 3 returns
                         // it and wraps to 0.
@@ -208,6 +212,7 @@ namespace BelvoTia.IControl
                                 // Once blinking is turned off, the avatar is put back at its rest
                                 // position before the effect stops.
                                 this.PicHead.Location = new Point(picLeft, picTop);
+                                _isTwinkleRunning = false;
                                 return false;
                             }
                         });
