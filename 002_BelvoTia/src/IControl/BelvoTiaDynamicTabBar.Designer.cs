@@ -742,8 +742,8 @@ namespace BelvoTia.IControl
                 int width = Items[SelectedIndex].Width - 3;
                 int height = Height - 10;
                 using (Pen pen = new Pen(style5lineColor, 0.5f))
+                using (GraphicsPath path = DSkin.Common.GraphicsPathHelper.CreatePath(new Rectangle(itemLocation, new Size(width, height)), 6, DSkin.Common.RoundStyle.All, true))
                 {
-                    GraphicsPath path = DSkin.Common.GraphicsPathHelper.CreatePath(new Rectangle(itemLocation, new Size(width, height)), 6, DSkin.Common.RoundStyle.All, true);
                     g.DrawPath(pen, path);
                 }
             }

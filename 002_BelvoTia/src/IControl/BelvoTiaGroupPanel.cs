@@ -278,6 +278,7 @@ namespace BelvoTia.IControl
                     new Point(IsShadow ? ShadowWidth : 1, _titleHeight + (IsShadow ? ShadowWidth : 1)),
               _titleStartColor, _titleEndColor);
             var fontBrush = new SolidBrush(_titleColor);
+            var pen = new Pen(_titleBootonColor, 1);
             // Width subtracts the inset on both sides, so the bar ends as far from the right edge
             // as it starts from the left.
             e.Graphics.FillRectangle(
@@ -290,7 +291,7 @@ namespace BelvoTia.IControl
             // Bottom border of the title bar. The extra -1 keeps its end on the last pixel inside
             // the inset.
             e.Graphics.DrawLine(
-                new Pen(_titleBootonColor, 1),
+                pen,
                 new Point(IsShadow ? ShadowWidth : 1, _titleHeight + (IsShadow ? ShadowWidth : 1)),
                 new Point(this.Width - (IsShadow ? ShadowWidth : 1) - 1, _titleHeight + (IsShadow ? ShadowWidth : 1))
                 );
@@ -302,6 +303,7 @@ namespace BelvoTia.IControl
 
             brush.Dispose();
             fontBrush.Dispose();
+            pen.Dispose();
             // Base painting runs after the title bar, so anything it draws lands on top.
             base.OnLayeredPaint(e);
         }
