@@ -1,7 +1,10 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using BelvoTia.IBase;
+using BelvoTia.ICommon;
 using BelvoTia.IControl;
 using BelvoTia.IHelper;
 using DSkin.DirectUI;
@@ -29,6 +32,13 @@ namespace Tests
         private static void Click(DuiBaseControl element)
         {
             Ui.Call(element, "OnMouseClick", new DuiMouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+        }
+
+        private static void Drag(Control control, Point from, Point to)
+        {
+            Ui.Call(control, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, from.X, from.Y, 0));
+            Ui.Call(control, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, to.X, to.Y, 0));
+            Ui.Call(control, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, to.X, to.Y, 0));
         }
 
         [Fact]
@@ -76,6 +86,17 @@ namespace Tests
             Assert.Same(sub, menu.MenuItems[0].SelectedSubItem);
             // The selected sub-item carries the highlight: no title stays selected.
             Assert.False(menu.MenuItems[0].IsSelected || menu.MenuItems[1].IsSelected);
+        }
+
+        [Fact]
+        public void MenuItemOutsideAMenuCollapsesToItsTitle()
+        {
+            var item = new IBootStrapItem { Height = 100 };
+            item.IsOpen = false;
+            Ui.Pump(() => item.Height == item.TitleHeight, 10);
+            item.Height = 100;
+            item.TitleHeight = 30;
+            Ui.Pump(() => item.Height == 30, 10);
         }
 
         [Fact]
@@ -165,6 +186,67 @@ namespace Tests
                     Assert.Equal(Color.Blue.ToArgb(), turned.GetPixel(25, 80).ToArgb());
                 }
             }
+        }
+
+        [Fact]
+        public void DatePickerShowsItsDateAfterACreationAndAfterAClear()
+        {
+            var picker = new BelvoTiaDateTimePicker();
+            // Made in code: the inner picker's own format (Time) shows the current value.
+            Assert.Equal(picker.DateTime.ToString("HH:mm:ss"), picker.Text);
+            picker.Format = DateTimePickerFormat.Custom;
+            picker.CustomFormat = "yyyy-MM-dd";
+            var chooser = Ui.Field<BelvoTiaDateTimeChoser>(picker, "_dateTimeChoser");
+
+            chooser.IsClear = true;
+            Assert.Equal("", picker.Text);
+            var day = new DateTime(2024, 5, 6);
+            chooser.MonthCalendar.SetDate(day);
+            Ui.Call(chooser.MonthCalendar, "OnDateSelected", new DateRangeEventArgs(day, day));
+            Assert.Equal("2024-05-06", picker.Text);
+
+            chooser.IsClear = true;
+            picker.DateTime = new DateTime(2025, 1, 2);
+            Assert.Equal("2025-01-02", picker.Text);
+        }
+
+        [Fact]
+        public void CropperCutsTheSelectionOutOfTheImageAsShown()
+        {
+            using (var cropper = new BelvoTiaImageCropper { Size = new Size(200, 100) })
+            using (var image = new Bitmap(100, 100))
+            {
+                using (Graphics g = Graphics.FromImage(image))
+                {
+                    g.Clear(Color.Blue);
+                    g.FillRectangle(Brushes.Red, 0, 0, 25, 100);
+                }
+                var crops = new List<Bitmap>();
+                cropper.OnSelectedImage += crops.Add;
+                // Zoomed, the square image stands from x 50 to 150: its red quarter from 50 to 75.
+                cropper.Image = image;
+                Drag(cropper, new Point(52, 10), new Point(72, 30));
+                // A square taller than the control is cut to the control's height.
+                Drag(cropper, new Point(10, 10), new Point(160, 90));
+
+                Assert.Equal(2, crops.Count);
+                Assert.Equal(Color.Red.ToArgb(), crops[0].GetPixel(10, 10).ToArgb());
+                Assert.Equal(new Size(150, 100), crops[1].Size);
+            }
+        }
+
+        [Fact]
+        public void AvatarFileNameKeepsEveryDottedPartOfTheUserName()
+        {
+            Assert.Equal("li.si.png", DUserInfo.GetAvatarFilename("li.si"));
+            Assert.NotEqual(DUserInfo.GetAvatarFilename("li.si"), DUserInfo.GetAvatarFilename("li.wu"));
+        }
+
+        [Fact]
+        public void ShellFileInfoHasTheNativeLayout()
+        {
+            // HICON hIcon, int iIcon, DWORD dwAttributes, then the two strings.
+            Assert.Equal(IntPtr.Size + 4, Marshal.OffsetOf(typeof(SHFILEINFO), "dwAttributes").ToInt32());
         }
     }
 }
