@@ -117,6 +117,7 @@ namespace AldaDex.QTemplate
                                 this.duiButton1.ToolTip = item.PageCase.Length == item.PageCount ? "已选择全部" : lse;
                             }
                             frmPage.Close();
+                            frmPage.Dispose();
                             break;
                         //查看文件文件目录
                         case "打开":

@@ -109,6 +109,7 @@ namespace AldaDex.QTemplate
             }
             // Runs whether or not the dialog returned OK.
             frm.Close();
+            frm.Dispose();
         }
 
         #region 组件设计器生成的代码
