@@ -101,7 +101,7 @@ namespace AldaDex.FrmPart
         private void BtnBrowse_Click(object sender, EventArgs e)
         {
 
-            FolderBrowserDialog openFifo = new FolderBrowserDialog();
+            using FolderBrowserDialog openFifo = new FolderBrowserDialog();
             openFifo.Description = "请选择PDF文件输出的文件夹";
             // The dialog opens at the last saved output folder.
             openFifo.SelectedPath = SystemConfigHelper.SystemConfig.CustomFolderPath;

@@ -548,7 +548,7 @@ namespace AldaDex.FrmPart
                 case "页面提取方案": break;
                 case "设置密码":
                     {
-                        FrmPassword frm = new FrmPassword();
+                        using FrmPassword frm = new FrmPassword();
                         if (model != null)
                         {
                             //给文件添加密码
