@@ -95,7 +95,7 @@ namespace AldaDex.FrmPart
 
         private void dSkinBaseControl1_DragOver(object sender, DragEventArgs e)
         {
-            e.Effect = DragDropEffects.All;
+            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.All : DragDropEffects.None;
         }
 
         private void BtnBrowse_Click(object sender, EventArgs e)
