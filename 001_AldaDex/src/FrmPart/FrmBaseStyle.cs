@@ -27,6 +27,7 @@ namespace AldaDex.FrmPart
         private DuiLabel duiUserLogin;
         private DuiButton duiUserHead;
         private Bitmap _normalUserImg = Properties.Resources.huiyuan_icon_1;
+        private Bitmap _hoverUserImg;
         private IContainer components = null;
 
         /// <summary>
@@ -203,7 +204,7 @@ namespace AldaDex.FrmPart
             // hover.
             if (UserInfoConfigHelper.UserInfoConfig == null || UserInfoConfigHelper.UserInfoConfig.LoginState != LoginStateenum.已登录)
             {
-                this.duiUserHead.Image = BitMapHelper.BlendBitmap(_normalUserImg, Color.FromArgb(0, 163, 234), 255);
+                this.duiUserHead.Image = _hoverUserImg = BitMapHelper.BlendBitmap(_normalUserImg, Color.FromArgb(0, 163, 234), 255);
             }
         }
 
@@ -213,6 +214,8 @@ namespace AldaDex.FrmPart
             if (UserInfoConfigHelper.UserInfoConfig == null || UserInfoConfigHelper.UserInfoConfig.LoginState != LoginStateenum.已登录)
             {
                 this.duiUserHead.Image = _normalUserImg;
+                _hoverUserImg?.Dispose();
+                _hoverUserImg = null;
             }
         }
         private void BcUserInfo_Click(object sender, EventArgs e)

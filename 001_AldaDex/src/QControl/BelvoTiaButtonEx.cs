@@ -8,6 +8,7 @@ namespace AldaDex.QControl
     public class BelvoTiaButtonEx : DSkinButton
     {
         public Bitmap NormalImg = null;
+        Bitmap _blendImg = null;
         bool _isChangeImg = false;
 
         public bool IsChangeImg
@@ -43,14 +44,19 @@ namespace AldaDex.QControl
                 {
                     // Text turns white on every hover, but the image is swapped for a blended copy
                     // only when IsChangeImg is set.
-                    if(IsChangeImg) this.Image = BitMapHelper.BlendBitmap(NormalImg, System.Drawing.Color.White, 255);
+                    if(IsChangeImg) this.Image = _blendImg = BitMapHelper.BlendBitmap(NormalImg, System.Drawing.Color.White, 255);
                 }
             };
             this.MouseLeave += (a, b) =>
             {
                 this.ForeColor = System.Drawing.Color.FromArgb(0, 163, 234);
                 // With IsChangeImg false, the image is never touched on hover or leave.
-                if (IsChangeImg) this.Image = NormalImg;
+                if (IsChangeImg)
+                {
+                    this.Image = NormalImg;
+                    _blendImg?.Dispose();
+                    _blendImg = null;
+                }
             };
         }
 
