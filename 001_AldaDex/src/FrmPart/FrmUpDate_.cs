@@ -65,6 +65,7 @@ namespace AldaDex.FrmPart
       
         public void DoRotateZoomEffect()
         {
+            Image rotated = null;
             this.DoEffect(() =>
             {
                 if (isClose)
@@ -76,7 +77,9 @@ namespace AldaDex.FrmPart
                     angle = 0;
                 }
                 angle++;
-                belvoTiaPictureBox1.BackgroundImage = BitMapHelper.GetRotateImage(bmp, angle);
+                Image previous = rotated;
+                belvoTiaPictureBox1.BackgroundImage = rotated = BitMapHelper.GetRotateImage(bmp, angle);
+                previous?.Dispose();
                 return true;
             });
         }
