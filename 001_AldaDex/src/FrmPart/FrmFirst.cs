@@ -110,6 +110,7 @@ namespace AldaDex.FrmPart
 
             string name = temp.Replace(".", "_");
             if(name.EndsWith("resources")) return null;
+            if(!File.Exists(electronDir + "\\" + temp+".dll")) return null;
             byte[] rawAssembly = File.ReadAllBytes(electronDir + "\\" + temp+".dll");
             return System.Reflection.Assembly.Load(rawAssembly);
         }
