@@ -351,7 +351,8 @@ namespace AldaDex.QTemplate
         public void ShowImageFile(List<System.Drawing.Image> images)
         {
             // A new viewer is created only when none exists or the last one was closed. An open
-            // viewer is only brought to the front, and the images passed in are not shown.
+            // viewer is only brought to the front, and the images passed in are not shown but
+            // disposed.
             if (_pictureBrowseForm == null || _pictureBrowseForm.IsDisposed)
             {
                 _pictureBrowseForm = new PictureBrowseForm(images, 0);
@@ -360,6 +361,7 @@ namespace AldaDex.QTemplate
             else
             {
                 _pictureBrowseForm.Activate();
+                images.ForEach(image => image.Dispose());
             }
         }
 
