@@ -791,7 +791,7 @@ namespace AldaDex.FrmPart
         /// <param name="e"></param>
         private void dSkinBaseControl1_DragOver(object sender, DragEventArgs e)
         {
-            e.Effect = DragDropEffects.All;
+            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.All : DragDropEffects.None;
         }
         #endregion
 

@@ -266,7 +266,7 @@ namespace AldaDex.FrmPart
 
         private void dSkinBaseControl1_DragOver(object sender, DragEventArgs e)
         {
-            e.Effect = DragDropEffects.All;
+            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.All : DragDropEffects.None;
         }
 
         /// <summary>
