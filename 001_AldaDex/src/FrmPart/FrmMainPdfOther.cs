@@ -604,7 +604,7 @@ namespace AldaDex.FrmPart
                     }
                 case "设置密码":
                     {
-                        FrmPassword frm = new FrmPassword();
+                        using FrmPassword frm = new FrmPassword();
                         if (qFile != null)
                         {
                             frm.Password = qFile.SetPdfPassword;
@@ -805,7 +805,7 @@ namespace AldaDex.FrmPart
         /// <param name="e"></param>
         private void BtnBrowse_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog fd = new FolderBrowserDialog();
+            using FolderBrowserDialog fd = new FolderBrowserDialog();
             fd.Description = "请选择PDF文件输出的文件夹";
             // The dialog opens on the saved output folder.
             fd.SelectedPath = SystemConfigHelper.SystemConfig.CustomFolderPath;

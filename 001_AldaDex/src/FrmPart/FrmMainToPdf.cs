@@ -274,7 +274,7 @@ namespace AldaDex.FrmPart
         /// </summary>
         private void BtnBrowse_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog fd = new FolderBrowserDialog();
+            using FolderBrowserDialog fd = new FolderBrowserDialog();
             fd.Description = "请选择PDF文件输出的文件夹";
             fd.SelectedPath = SystemConfigHelper.SystemConfig.CustomFolderPath;
             if (fd.ShowDialog() == DialogResult.OK)
