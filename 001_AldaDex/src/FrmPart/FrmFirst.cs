@@ -110,6 +110,7 @@ namespace AldaDex.FrmPart
 
             string name = temp.Replace(".", "_");
             if(name.EndsWith("resources")) return null;
+            if(!File.Exists(electronDir + "\\" + temp+".dll")) return null;
             byte[] rawAssembly = File.ReadAllBytes(electronDir + "\\" + temp+".dll");
             return System.Reflection.Assembly.Load(rawAssembly);
         }
@@ -131,6 +132,7 @@ namespace AldaDex.FrmPart
 
         public void DoRotateZoomEffect()
         {
+            Image rotated = null;
             DoEffect(() =>
                                            {
                  if (isClose)
@@ -142,7 +144,9 @@ namespace AldaDex.FrmPart
                                                    angle = 0;
                                                }
                  angle++;
-                 belvoTiaPictureBox1.BackgroundImage = BitMapHelper.GetRotateImage(bmp, angle);
+                 Image previous = rotated;
+                 belvoTiaPictureBox1.BackgroundImage = rotated = BitMapHelper.GetRotateImage(bmp, angle);
+                 previous?.Dispose();
                                                return true;
                                            });
         }

@@ -95,13 +95,13 @@ namespace AldaDex.FrmPart
 
         private void dSkinBaseControl1_DragOver(object sender, DragEventArgs e)
         {
-            e.Effect = DragDropEffects.All;
+            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.All : DragDropEffects.None;
         }
 
         private void BtnBrowse_Click(object sender, EventArgs e)
         {
 
-            FolderBrowserDialog openFifo = new FolderBrowserDialog();
+            using FolderBrowserDialog openFifo = new FolderBrowserDialog();
             openFifo.Description = "请选择PDF文件输出的文件夹";
             // The dialog opens at the last saved output folder.
             openFifo.SelectedPath = SystemConfigHelper.SystemConfig.CustomFolderPath;

@@ -279,7 +279,7 @@ namespace AldaDex.FrmPart
 
         private void dSkinBaseControl1_DragOver(object sender, DragEventArgs e)
         {
-            e.Effect = DragDropEffects.All;
+            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.All : DragDropEffects.None;
         }
 
         /// <summary>
@@ -287,7 +287,7 @@ namespace AldaDex.FrmPart
         /// </summary>
         private void BtnBrowse_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog fd = new FolderBrowserDialog();
+            using FolderBrowserDialog fd = new FolderBrowserDialog();
             fd.Description = "请选择PDF文件输出的文件夹";
             fd.SelectedPath = SystemConfigHelper.SystemConfig.CustomFolderPath;
             if (fd.ShowDialog() == DialogResult.OK)
