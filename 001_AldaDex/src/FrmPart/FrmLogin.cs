@@ -1,4 +1,4 @@
-﻿namespace AldaDex.FrmPart
+namespace AldaDex.FrmPart
 {
     using DSkin.DirectUI;
     using DSkin.Forms;
