@@ -483,10 +483,10 @@ namespace AldaDex.FrmPart
         #region ContextMenuStrip
         private void MenuToolItemClick(object sender, EventArgs e)
         {
-            var start = sender as ToolStripMenuItem;
-            if (start == null) return;
+            var menuItem = sender as ToolStripMenuItem;
+            if (menuItem == null) return;
             var qFile = GridFileList.SelectedItem.Tag as QFileModel;
-            switch (start.Text)
+            switch (menuItem.Text)
             {
                 case "开始转换":
                     {
@@ -627,8 +627,8 @@ namespace AldaDex.FrmPart
                             {
                                 qFile.SetPdfPassword = frm.Password;
                                 GridFileList.SelectedItem.Tag = qFile;
-                                var value = GridFileList.SelectedItem.Cells[5];
-                                value.Value = string.IsNullOrEmpty(frm.Password) ? "设置密码" : "已设置密码";
+                                var stateCell = GridFileList.SelectedItem.Cells[5];
+                                stateCell.Value = string.IsNullOrEmpty(frm.Password) ? "设置密码" : "已设置密码";
                                 // The page count is only read once the password opens the file; on
                                 // failure PageCount keeps its old value.
                                 var isok = Geeky_PdfClass.GPdfFocusTools.AcPassrow(qFile.Filename, qFile.SetPdfPassword);
@@ -704,8 +704,8 @@ namespace AldaDex.FrmPart
                 string[] fileNames = Directory.GetFiles(fd.SelectedPath);
                 for (int i = 0; i < fileNames.Length; i++)
                 {
-                    var filename = fileNames[i].Substring(fileNames[i].LastIndexOf('.') + 1).ToUpper();
-                    if (filename.Equals("PDF"))
+                    var fileType = fileNames[i].Substring(fileNames[i].LastIndexOf('.') + 1).ToUpper();
+                    if (fileType.Equals("PDF"))
                     {
                         AddPdfFile(fileNames[i]);
                     }
@@ -745,17 +745,17 @@ namespace AldaDex.FrmPart
         /// <returns></returns>
         public bool CheckIsOk(bool isShowDialog = true)
         {
-            bool isMessage = true;
+            bool isOk = true;
             for (int i = 0; i < GridFileList.Rows.Count; i++)
             {
                 QFileModel qFile = GridFileList.Rows[i].Tag as QFileModel;
                 if (qFile.ChangedState == ChangedState.Changing)
                 {
-                    isMessage = false;
+                    isOk = false;
                     break;
                 }
             }
-            if (!isMessage)
+            if (!isOk)
             {
                 if (isShowDialog)
                 {
