@@ -875,12 +875,12 @@ namespace AldaDex.FrmPart
         /// <summary>
         ///  输出自定义
         /// </summary>
-        /// <param name="fileExis"></param>
+        /// <param name="menuName"></param>
         /// <returns></returns>
-        public FileExis GetFileExis(string fileExis)
+        public FileExis GetFileExis(string menuName)
         {
             // Every caption falls to the default, so this window always uses FileExis.None here.
-            switch (fileExis)
+            switch (menuName)
             {
                 default: return FileExis.None;
             }
