@@ -589,10 +589,9 @@ namespace AldaDex.FrmPart
                                         {
                                             System.Threading.Thread.Sleep(100);
                                             // The row that was started is watched, whatever is selected since.
-                                            var qfile = qFile;
-                                            if (qfile != null)
+                                            if (qFile != null)
                                             {
-                                                success = qfile.ChangedState != ChangedState.Changing;
+                                                success = qFile.ChangedState != ChangedState.Changing;
                                             }
                                             else
                                             {
@@ -1137,7 +1136,7 @@ namespace AldaDex.FrmPart
             new System.Threading.Thread(new System.Threading.ThreadStart(() =>
             {
                 string msg = "";
-                var success = LogHelper.AddLog(string.Format("将PDF文件集合：{0} 合并为一个PDF", filesStr), "PDF合并");
+                LogHelper.AddLog(string.Format("将PDF文件集合：{0} 合并为一个PDF", filesStr), "PDF合并");
 
                 msg = QTemplate.QFileStateItem.OutMsg(GeDocumentTools.CombinePDFDocuments(files, outFile));
 
