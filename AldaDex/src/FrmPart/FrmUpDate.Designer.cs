@@ -118,7 +118,7 @@ namespace AldaDex.FrmPart
             this.Padding = new System.Windows.Forms.Padding(-4);
             this.ShowShadow = false;
             this.ShowSystemButtons = false;
-            this.Load += new System.EventHandler(this.FrmFirst_Load);
+            this.Load += new System.EventHandler(this.FrmUpDate_Load);
             this.Controls.SetChildIndex(this.belvoTiaPictureBox1, 0);
             this.Controls.SetChildIndex(this.LbProgress, 0);
             this.Controls.SetChildIndex(this.BcLogo, 0);

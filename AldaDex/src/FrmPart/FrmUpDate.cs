@@ -56,7 +56,7 @@ namespace AldaDex.FrmPart
             };
         }
 
-        private void FrmFirst_Load(object sender, EventArgs e)
+        private void FrmUpDate_Load(object sender, EventArgs e)
         {
             if (!this.DesignMode && this.IsLayeredWindowForm)
             {
