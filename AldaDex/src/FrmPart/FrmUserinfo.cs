@@ -26,7 +26,7 @@ namespace AldaDex.FrmPart
             this.belvoTiaUserInfo1.ShowUserInfo();
         }
 
-        private void FrmSkin_Deactivate(object sender, EventArgs e)
+        private void FrmUserinfo_Deactivate(object sender, EventArgs e)
         {
             if (this.IsLoad)
             {
@@ -34,7 +34,7 @@ namespace AldaDex.FrmPart
             }
         }
 
-        private void FrmSkin_Shown(object sender, EventArgs e)
+        private void FrmUserinfo_Shown(object sender, EventArgs e)
         {
             this.IsLoad = true;
         }
@@ -87,8 +87,8 @@ namespace AldaDex.FrmPart
             base.SudokuDrawBackImage = true;
             base.SudokuPartitionWidth = new Padding(50, 50, 120, 50);
             this.Text = "";
-            this.Deactivate += new EventHandler(this.FrmSkin_Deactivate);
-            this.Shown += new EventHandler(this.FrmSkin_Shown);
+            this.Deactivate += new EventHandler(this.FrmUserinfo_Deactivate);
+            this.Shown += new EventHandler(this.FrmUserinfo_Shown);
             base.ResumeLayout(false);
         }
     }
