@@ -59,9 +59,9 @@ namespace AldaDex.FrmPart
 
             if (string.IsNullOrEmpty(url) == false && url.Contains("http://www.pdfservice.example/wxform.aspx"))
             {
-                int num = url.IndexOf("http://www.pdfservice.example/wxform.aspx");
+                int index = url.IndexOf("http://www.pdfservice.example/wxform.aspx");
 
-                if (num == 0)
+                if (index == 0)
                 {
                     this.dSkinBrowser1.Visible = false;
                     string loginInfo = this.dSkinBrowser1.InvokeJS("document.body.innerText").ToString();
