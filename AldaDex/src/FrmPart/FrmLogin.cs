@@ -245,10 +245,10 @@ namespace AldaDex.FrmPart
             {
                 // Every text value is trimmed before it is sent, and the machine's MAC address
                 // goes with it.
-                string str = Login.UserRegister(this.TxtRegUserName.Text.Trim(), ISystemHelper.GetMacAddress(), this.TxtRegPassword.Text.Trim(), 1, this.TxtRegName.Text.Trim(), this.TxtRegTel.Text.Trim());
+                string reply = Login.UserRegister(this.TxtRegUserName.Text.Trim(), ISystemHelper.GetMacAddress(), this.TxtRegPassword.Text.Trim(), 1, this.TxtRegName.Text.Trim(), this.TxtRegTel.Text.Trim());
                 // Either spelling, in any case, counts as success; any other reply is treated as a
                 // failure.
-                if (str.ToUpper() == "SUEESS" || str.ToUpper() == "SUCCESS")
+                if (reply.ToUpper() == "SUEESS" || reply.ToUpper() == "SUCCESS")
                 {
                     BelvoTiaMessageBox.Show("注册成功", string.Format("用户【{0}】注册成功！", this.TxtRegUserName.Text.Trim()), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, null);
                     this.LblRegister.ForeColor = Color.FromArgb(0x33, 0x33, 0x33);
@@ -259,7 +259,7 @@ namespace AldaDex.FrmPart
                 }
                 else
                 {
-                    BelvoTiaMessageBox.Show("注册失败", string.Format("用户注册失败！", new object[0]), MessageBoxButtons.OK, MessageBoxIcon.Question, null);
+                    BelvoTiaMessageBox.Show("注册失败", "用户注册失败！", MessageBoxButtons.OK, MessageBoxIcon.Question, null);
                 }
                 // All registration fields are cleared after both success and failure.
                 this.TxtRegUserName.Text = this.TxtRegPassword.Text = this.TxtRegRePassword.Text = this.TxtRegName.Text = this.TxtRegTel.Text = "";
