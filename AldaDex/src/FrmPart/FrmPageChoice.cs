@@ -19,7 +19,7 @@ namespace AldaDex.FrmPart
         public QFileModel PdfFileModel;
         public int[] _pageCase;
         bool isLoading = false;
-        public int c = 0;
+        public int CheckedCount = 0;
         string _pageEdit = "";
         public FrmPageChoice(QFileModel pdfFileModel)
         {
@@ -115,11 +115,11 @@ namespace AldaDex.FrmPart
                     belvoTiaListBox1.Items.Add(qPageItem);
                     dSkinLabel1.Text = string.Format("加载中({0}/{1})", belvoTiaListBox1.Items.Count, PdfFileModel.PageCount);
                     // After the add, Items.Count equals this page's 1-based number, which is how
-                    // PageCase stores pages. The field c tallies only pages ticked while loading;
-                    // the handlers below recount every item instead.
+                    // PageCase stores pages. The field CheckedCount tallies only pages ticked while
+                    // loading; the handlers below recount every item instead.
                     qPageItem.isChecked =PageCase.Contains(belvoTiaListBox1.Items.Count);
-                    c += qPageItem.isChecked ? 1 : 0;
-                    LblPageCount.Text = c + "";
+                    CheckedCount += qPageItem.isChecked ? 1 : 0;
+                    LblPageCount.Text = CheckedCount + "";
                 }));
             }
             catch
