@@ -359,14 +359,13 @@ namespace AldaDex.QTemplate
                 qPdfFileModel.OutFileName = Regex.Replace(qPdfFileModel.OutFileName, @"(?<=.)\\\\", @"\");
                 //转换类型
                 string state = "";
-                bool ll = false;
                 // A target type with no case here, such as FileExis.PDF, leaves state empty, which
                 // ends in the last branch below as an Error with a blank label.
                 switch (qPdfFileModel.ToFileExis)
                 {
                     //如果类型为DOC的话
                     case FileExis.DOC:
-                        ll = LogHelper.AddLog(string.Format("将PDF：{0} 转换为Word", Path.GetFileName(qPdfFileModel.Filename)), "PDF转Word");
+                        LogHelper.AddLog(string.Format("将PDF：{0} 转换为Word", Path.GetFileName(qPdfFileModel.Filename)), "PDF转Word");
                         // A page list as long as the document's page count is taken as all pages
                         // and passed as null; otherwise the listed pages go through. With
                         // PageCount 5, {1, 2, 3, 4, 5} becomes null and {2, 4} is passed as is.
@@ -375,62 +374,62 @@ namespace AldaDex.QTemplate
                         break;
                     //转换为DOCX
                     case FileExis.DOCX:
-                        ll = LogHelper.AddLog(string.Format("将PDF：{0} 转换为Word", Path.GetFileName(qPdfFileModel.Filename)), "PDF转Word");
+                        LogHelper.AddLog(string.Format("将PDF：{0} 转换为Word", Path.GetFileName(qPdfFileModel.Filename)), "PDF转Word");
                         state = OutMsg(GPdfFocusTools.ConvertPDFWordCfile(qPdfFileModel.Filename, qPdfFileModel.OutFileName, qPdfFileModel.PageCase.Length == qPdfFileModel.PageCount ? null : qPdfFileModel.PageCase, qPdfFileModel.SetPdfPassword));
                         break;
                     //转换为EXCEL
                     case FileExis.EXCEL:
-                        ll = LogHelper.AddLog(string.Format("将PDF：{0} 转换为EXCEL", Path.GetFileName(qPdfFileModel.Filename)), "PDF转EXCEL");
+                        LogHelper.AddLog(string.Format("将PDF：{0} 转换为EXCEL", Path.GetFileName(qPdfFileModel.Filename)), "PDF转EXCEL");
                         state = OutMsg(GPdfFocusTools.ConvertExcelPDF(qPdfFileModel.Filename, qPdfFileModel.OutFileName, qPdfFileModel.PageCase.Length == qPdfFileModel.PageCount ? null : qPdfFileModel.PageCase, qPdfFileModel.SetPdfPassword));
                         break;
                     //转换为PPT
                     case FileExis.PPT:
-                        ll = LogHelper.AddLog(string.Format("将PDF：{0}PPT", Path.GetFileName(qPdfFileModel.Filename)), "PDF转PPT");
+                        LogHelper.AddLog(string.Format("将PDF：{0}PPT", Path.GetFileName(qPdfFileModel.Filename)), "PDF转PPT");
                         state = OutMsg(GPdfFocusTools.ConvertPDFPPTfile(qPdfFileModel.Filename, qPdfFileModel.OutFileName, qPdfFileModel.PageCase.Length == qPdfFileModel.PageCount ? null : qPdfFileModel.PageCase, qPdfFileModel.SetPdfPassword));
                         break;
                     //转换为HTML
                     case FileExis.HTML:
-                        ll = LogHelper.AddLog(string.Format("将PDF：{0} 转换为HTML", Path.GetFileName(qPdfFileModel.Filename)), "PDF转HTML");
+                        LogHelper.AddLog(string.Format("将PDF：{0} 转换为HTML", Path.GetFileName(qPdfFileModel.Filename)), "PDF转HTML");
                         state = OutMsg(GPdfFocusTools.ConvertPDFHTML(qPdfFileModel.Filename, qPdfFileModel.OutFileName, qPdfFileModel.PageCase.Length == qPdfFileModel.PageCount ? null : qPdfFileModel.PageCase, qPdfFileModel.SetPdfPassword));
                         break;
                     //转换为JPG图片
                     case FileExis.JPG:
-                        ll = LogHelper.AddLog(string.Format("将PDF：{0} 转换为图片", Path.GetFileName(qPdfFileModel.Filename)), "PDF转图片");
+                        LogHelper.AddLog(string.Format("将PDF：{0} 转换为图片", Path.GetFileName(qPdfFileModel.Filename)), "PDF转图片");
                         state = OutMsg(GPdfFocusTools.ConvertPDFImagefile(qPdfFileModel.Filename, qPdfFileModel.OutFileName, ImageFormat.Jpeg, qPdfFileModel.PageCase.Length == qPdfFileModel.PageCount ? null : qPdfFileModel.PageCase, qPdfFileModel.SetPdfPassword));
                         break;
                     //转换为PNG图片
                     case FileExis.PNG:
-                        ll = LogHelper.AddLog(string.Format("将PDF：{0} 转换为图片", Path.GetFileName(qPdfFileModel.Filename)), "PDF转图片");
+                        LogHelper.AddLog(string.Format("将PDF：{0} 转换为图片", Path.GetFileName(qPdfFileModel.Filename)), "PDF转图片");
                         state = OutMsg(GPdfFocusTools.ConvertPDFImagefile(qPdfFileModel.Filename, qPdfFileModel.OutFileName, ImageFormat.Png, qPdfFileModel.PageCase.Length == qPdfFileModel.PageCount ? null : qPdfFileModel.PageCase, qPdfFileModel.SetPdfPassword));
                         break;
                     //转换为BMP图片
                     case FileExis.BMP:
-                        ll = LogHelper.AddLog(string.Format("将PDF：{0} 转换为图片", Path.GetFileName(qPdfFileModel.Filename)), "PDF转图片");
+                        LogHelper.AddLog(string.Format("将PDF：{0} 转换为图片", Path.GetFileName(qPdfFileModel.Filename)), "PDF转图片");
                         state = OutMsg(GPdfFocusTools.ConvertPDFImagefile(qPdfFileModel.Filename, qPdfFileModel.OutFileName, ImageFormat.Bmp, qPdfFileModel.PageCase.Length == qPdfFileModel.PageCount ? null : qPdfFileModel.PageCase, qPdfFileModel.SetPdfPassword));
                         break;
                     //转换为GIF图片
                     case FileExis.GIF:
-                        ll = LogHelper.AddLog(string.Format("将PDF：{0} 转换为图片", Path.GetFileName(qPdfFileModel.Filename)), "PDF转图片");
+                        LogHelper.AddLog(string.Format("将PDF：{0} 转换为图片", Path.GetFileName(qPdfFileModel.Filename)), "PDF转图片");
                         state = OutMsg(GPdfFocusTools.ConvertPDFImagefile(qPdfFileModel.Filename, qPdfFileModel.OutFileName, ImageFormat.Gif, qPdfFileModel.PageCase.Length == qPdfFileModel.PageCount ? null : qPdfFileModel.PageCase, qPdfFileModel.SetPdfPassword));
                         break;
                     //转换为WMF图片
                     case FileExis.WMF:
-                        ll = LogHelper.AddLog(string.Format("将PDF：{0} 转换为图片", Path.GetFileName(qPdfFileModel.Filename)), "PDF转图片");
+                        LogHelper.AddLog(string.Format("将PDF：{0} 转换为图片", Path.GetFileName(qPdfFileModel.Filename)), "PDF转图片");
                         state = OutMsg(GPdfFocusTools.ConvertPDFImagefile(qPdfFileModel.Filename, qPdfFileModel.OutFileName, ImageFormat.Wmf, qPdfFileModel.PageCase.Length == qPdfFileModel.PageCount ? null : qPdfFileModel.PageCase, qPdfFileModel.SetPdfPassword));
                         break;
                     //转换为EMF图片
                     case FileExis.EMF:
-                        ll = LogHelper.AddLog(string.Format("将PDF：{0} 转换为图片", Path.GetFileName(qPdfFileModel.Filename)), "PDF转图片");
+                        LogHelper.AddLog(string.Format("将PDF：{0} 转换为图片", Path.GetFileName(qPdfFileModel.Filename)), "PDF转图片");
                         state = OutMsg(GPdfFocusTools.ConvertPDFImagefile(qPdfFileModel.Filename, qPdfFileModel.OutFileName, ImageFormat.Emf, qPdfFileModel.PageCase.Length == qPdfFileModel.PageCount ? null : qPdfFileModel.PageCase, qPdfFileModel.SetPdfPassword));
                         break;
                     //转换为TIFF图片
                     case FileExis.TIFF:
-                        ll = LogHelper.AddLog(string.Format("将PDF：{0} 转换为图片", Path.GetFileName(qPdfFileModel.Filename)), "PDF转图片");
+                        LogHelper.AddLog(string.Format("将PDF：{0} 转换为图片", Path.GetFileName(qPdfFileModel.Filename)), "PDF转图片");
                         state = OutMsg(GPdfFocusTools.ConvertPDFImagefile(qPdfFileModel.Filename, qPdfFileModel.OutFileName, ImageFormat.Tiff, qPdfFileModel.PageCase.Length == qPdfFileModel.PageCount ? null : qPdfFileModel.PageCase, qPdfFileModel.SetPdfPassword));
                         break;
                     //转换为TXT
                     case FileExis.TXT:
-                        ll = LogHelper.AddLog(string.Format("将PDF：{0} 转换为EXCEL", Path.GetFileName(qPdfFileModel.Filename)), "PDF转TXT");
+                        LogHelper.AddLog(string.Format("将PDF：{0} 转换为EXCEL", Path.GetFileName(qPdfFileModel.Filename)), "PDF转TXT");
                         state = OutMsg(GPdfFocusTools.ConvertPDFTextfile(qPdfFileModel.Filename, qPdfFileModel.OutFileName, qPdfFileModel.PageCase.Length == qPdfFileModel.PageCount ? null : qPdfFileModel.PageCase, qPdfFileModel.SetPdfPassword));
                         break;
 
@@ -593,42 +592,41 @@ namespace AldaDex.QTemplate
 
                 //转换类型
                 string state = "";
-                bool ll = false;
                 switch (qPdfFileModel.ToFileExis)
                 {
                     case FileExis.DOC:
-                        ll = LogHelper.AddLog(string.Format("将Word：{0} 转换为PDF", Path.GetFileName(qPdfFileModel.Filename)), "Word转PDF");
+                        LogHelper.AddLog(string.Format("将Word：{0} 转换为PDF", Path.GetFileName(qPdfFileModel.Filename)), "Word转PDF");
                         // The full PageCase is passed here, without the all-pages check used for
                         // PDF sources.
                         state = OutMsg(PdfMetamorphosisTools.ConvertDOCPDFfile(qPdfFileModel.Filename, qPdfFileModel.OutFileName, qPdfFileModel.PageCase));
 
                         break;
                     case FileExis.DOCX:
-                        ll = LogHelper.AddLog(string.Format("将Word：{0} 转换为PDF", Path.GetFileName(qPdfFileModel.Filename)), "Word转PDF");
+                        LogHelper.AddLog(string.Format("将Word：{0} 转换为PDF", Path.GetFileName(qPdfFileModel.Filename)), "Word转PDF");
                         state = OutMsg(PdfMetamorphosisTools.ConvertDOCXPDFfile(qPdfFileModel.Filename, qPdfFileModel.OutFileName, qPdfFileModel.PageCase));
                         break;
                     case FileExis.EXCEL:
-                        ll = LogHelper.AddLog(string.Format("将EXCEL：{0} 转换为PDF", Path.GetFileName(qPdfFileModel.Filename)), "Excel转PDF");
+                        LogHelper.AddLog(string.Format("将EXCEL：{0} 转换为PDF", Path.GetFileName(qPdfFileModel.Filename)), "Excel转PDF");
                         state = OutMsg(ExcelToPdfToos.ConvertExcelAsMemoryStream(qPdfFileModel.Filename, qPdfFileModel.OutFileName, qPdfFileModel.PageCase));
                         break;
                     case FileExis.PPT:
-                        ll = LogHelper.AddLog(string.Format("将PPT：{0} 转换为PDF", Path.GetFileName(qPdfFileModel.Filename)), "PPT转PDF");
+                        LogHelper.AddLog(string.Format("将PPT：{0} 转换为PDF", Path.GetFileName(qPdfFileModel.Filename)), "PPT转PDF");
                         state = OutMsg(PdfVisionTools.ConvertPPTstringPDF(qPdfFileModel.Filename, qPdfFileModel.OutFileName, qPdfFileModel.PageCase));
                         break;
                     case FileExis.HTML:
-                        ll = LogHelper.AddLog(string.Format("将HTML：{0} 转换为PDF", Path.GetFileName(qPdfFileModel.Filename)), "HTML转PDF");
+                        LogHelper.AddLog(string.Format("将HTML：{0} 转换为PDF", Path.GetFileName(qPdfFileModel.Filename)), "HTML转PDF");
                         // HTML, image and text sources are converted whole; no page list is
                         // passed.
                         state = OutMsg(PdfVisionTools.ConvertHTMLstringPDF(qPdfFileModel.Filename, qPdfFileModel.OutFileName));
                         break;
                     case FileExis.JPG:
-                        ll = LogHelper.AddLog(string.Format("将图片：{0} 转换为PDF", Path.GetFileName(qPdfFileModel.Filename)), "图片转PDF");
+                        LogHelper.AddLog(string.Format("将图片：{0} 转换为PDF", Path.GetFileName(qPdfFileModel.Filename)), "图片转PDF");
                         // Every image source is passed with ImageFormat.Jpeg, whatever its
                         // extension.
                         state = OutMsg(PdfVisionTools.ConvertImagetoPDF(qPdfFileModel.Filename, qPdfFileModel.OutFileName, ImageFormat.Jpeg));
                         break;
                     case FileExis.TXT:
-                        ll = LogHelper.AddLog(string.Format("将TXT：{0} 转换为PDF", Path.GetFileName(qPdfFileModel.Filename)), "TXT转PDF");
+                        LogHelper.AddLog(string.Format("将TXT：{0} 转换为PDF", Path.GetFileName(qPdfFileModel.Filename)), "TXT转PDF");
                         state = OutMsg(PdfMetamorphosisTools.ConvertTextPDFfile(qPdfFileModel.Filename, qPdfFileModel.OutFileName));
                         break;
                 }
@@ -948,18 +946,17 @@ namespace AldaDex.QTemplate
                 Invoke((MethodInvoker)(() => { LblStartEnd.Text = "正在转换"; }));
                 //转换类型
                 string state = "";
-                bool ll = false;
                 // The operation is chosen by the control text, not by ToFileExis, and no
                 // ToFileExis check is made here. This method also neither sets QFileName nor
                 // creates the output folder.
                 switch (control)
                 {
                     case "提取PDF页面":
-                        ll = LogHelper.AddLog(string.Format("将PDF：{0} 进行页面提取", Path.GetFileName(qPdfFileModel.Filename)), "提取PDF页面");
+                        LogHelper.AddLog(string.Format("将PDF：{0} 进行页面提取", Path.GetFileName(qPdfFileModel.Filename)), "提取PDF页面");
                         state = OutMsg(GeDocumentTools.ExtractPdfs(qPdfFileModel.Filename, qPdfFileModel.OutFileName, qPdfFileModel.PageCase, qPdfFileModel.SetPdfPassword));
                         break;
                     case "PDF分割":
-                        ll = LogHelper.AddLog(string.Format("将PDF：{0} 进行分割", Path.GetFileName(qPdfFileModel.Filename)), "PDF分割");
+                        LogHelper.AddLog(string.Format("将PDF：{0} 进行分割", Path.GetFileName(qPdfFileModel.Filename)), "PDF分割");
                         state = OutMsg(GeDocumentTools.SplitPDFDocuments(qPdfFileModel.Filename, qPdfFileModel.OutFileName, qPdfFileModel.PageCase, qPdfFileModel.SetPdfPassword));
                         break;
                     // No state is set, so the row ends in the last branch below as an Error with a
@@ -970,7 +967,7 @@ namespace AldaDex.QTemplate
                         // The name returned by GetOutFile replaces OutFileName, so a later click
                         // opens that name.
                         qPdfFileModel.OutFileName = IoHelper.GetOutFile(qPdfFileModel.OutFileName);
-                        ll = LogHelper.AddLog(string.Format("将PDF：{0} 进行解除密码", Path.GetFileName(qPdfFileModel.Filename)), "PDF解除密码");
+                        LogHelper.AddLog(string.Format("将PDF：{0} 进行解除密码", Path.GetFileName(qPdfFileModel.Filename)), "PDF解除密码");
                         state = OutMsg(GeDocumentTools.RelievePdf(qPdfFileModel.Filename, qPdfFileModel.OutFileName, qPdfFileModel.SetPdfPassword));
                         break;
                     case "PDF加密":
@@ -985,16 +982,16 @@ namespace AldaDex.QTemplate
                         // The name returned by GetOutFile replaces OutFileName, so a later click
                         // opens that name.
                         qPdfFileModel.OutFileName = IoHelper.GetOutFile(qPdfFileModel.OutFileName);
-                        ll = LogHelper.AddLog(string.Format("将PDF：{0} 进行加密", Path.GetFileName(qPdfFileModel.Filename)), "PDF加密");
+                        LogHelper.AddLog(string.Format("将PDF：{0} 进行加密", Path.GetFileName(qPdfFileModel.Filename)), "PDF加密");
                         // The same password is passed for both password arguments.
                         state = OutMsg(GeDocumentTools.EncryptPDF(qPdfFileModel.Filename, qPdfFileModel.SetPdfPassword, qPdfFileModel.SetPdfPassword, qPdfFileModel.OutFileName));
                         break;
                     case "PDF图片提取":
-                        ll = LogHelper.AddLog(string.Format("将PDF：{0} 进行图片提取", Path.GetFileName(qPdfFileModel.Filename)), "PDF图片提取");
+                        LogHelper.AddLog(string.Format("将PDF：{0} 进行图片提取", Path.GetFileName(qPdfFileModel.Filename)), "PDF图片提取");
                         state = OutMsg(GeDocumentTools.GetPdfImagesInfo(qPdfFileModel.Filename, qPdfFileModel.OutFileName, qPdfFileModel.PageCase, qPdfFileModel.SetPdfPassword));
                         break;
                     case "PDF压缩":
-                        ll = LogHelper.AddLog(string.Format("将PDF：{0} 进行压缩", Path.GetFileName(qPdfFileModel.Filename)), "PDF压缩");
+                        LogHelper.AddLog(string.Format("将PDF：{0} 进行压缩", Path.GetFileName(qPdfFileModel.Filename)), "PDF压缩");
                         GeDocumentTools compress = new GeDocumentTools();
                         // Any Compress value other than Routine or Senior leaves state empty, and
                         // the row ends as an Error with a blank label.
@@ -1190,22 +1187,21 @@ namespace AldaDex.QTemplate
                 string typle = qPdfFileModel.Filename.Substring(qPdfFileModel.Filename.LastIndexOf('.') + 1).ToUpper();
                 //转换类型
                 string state = "";
-                bool ll = false;
                 switch (qPdfFileModel.ToFileExis)
                 {
                     //如果类型为DOC的话
                     case FileExis.DOC:
-                        ll = LogHelper.AddLog(string.Format("将{0}：{1} 转换为Word", typle == "PDF" ? "扫描件" : "图片", Path.GetFileName(qPdfFileModel.Filename)), typle == "PDF" ? "扫描件转文字" : "图片转文字");
+                        LogHelper.AddLog(string.Format("将{0}：{1} 转换为Word", typle == "PDF" ? "扫描件" : "图片", Path.GetFileName(qPdfFileModel.Filename)), typle == "PDF" ? "扫描件转文字" : "图片转文字");
                         state = typle == "PDF" ? OutMsg(OrcTools.OrcTextPdf(qPdfFileModel.Filename, qPdfFileModel.OutFileName, Geeky_PdfClass.FileType.DOC, qPdfFileModel.PageCase, qPdfFileModel.SetPdfPassword)) : OutMsg(OrcTools.OrcImageText(qPdfFileModel.Filename, qPdfFileModel.OutFileName, Geeky_PdfClass.FileType.DOC));
                         break;
                     //转换为DOCX
                     case FileExis.DOCX:
-                        ll = LogHelper.AddLog(string.Format("将{0}：{1} 转换为Word", typle == "PDF" ? "扫描件" : "图片", Path.GetFileName(qPdfFileModel.Filename)), typle == "PDF" ? "扫描件转文字" : "图片转文字");
+                        LogHelper.AddLog(string.Format("将{0}：{1} 转换为Word", typle == "PDF" ? "扫描件" : "图片", Path.GetFileName(qPdfFileModel.Filename)), typle == "PDF" ? "扫描件转文字" : "图片转文字");
                         state = typle == "PDF" ? OutMsg(OrcTools.OrcTextPdf(qPdfFileModel.Filename, qPdfFileModel.OutFileName, Geeky_PdfClass.FileType.DOCX, qPdfFileModel.PageCase, qPdfFileModel.SetPdfPassword)) : OutMsg(OrcTools.OrcImageText(qPdfFileModel.Filename, qPdfFileModel.OutFileName, Geeky_PdfClass.FileType.DOCX));
                         break;
                     //转换为TXT
                     case FileExis.TXT:
-                        ll = LogHelper.AddLog(string.Format("将{0}：{1} 转换为Word", typle == "PDF" ? "扫描件" : "图片", Path.GetFileName(qPdfFileModel.Filename)), typle == "PDF" ? "扫描件转文字" : "图片转文字");
+                        LogHelper.AddLog(string.Format("将{0}：{1} 转换为Word", typle == "PDF" ? "扫描件" : "图片", Path.GetFileName(qPdfFileModel.Filename)), typle == "PDF" ? "扫描件转文字" : "图片转文字");
                         state = typle == "PDF" ? OutMsg(OrcTools.OrcTextPdf(qPdfFileModel.Filename, qPdfFileModel.OutFileName, Geeky_PdfClass.FileType.TEXT, qPdfFileModel.PageCase, qPdfFileModel.SetPdfPassword)) : OutMsg(OrcTools.OrcImageText(qPdfFileModel.Filename, qPdfFileModel.OutFileName, Geeky_PdfClass.FileType.TEXT));
                         break;
 
