@@ -203,17 +203,17 @@ namespace AldaDex.QTemplate
         /// 获取用户输入的密码
         /// </summary>
         /// <returns></returns>
-        private string InPasstemds()
+        private string InputPassword()
         {
             // Returns an empty string unless the dialog closes with OK. The dialog starts with an
             // empty password.
             string pwd = "";
             CommonMethod.EventInvoket(() =>
             {
-                FrmPassword qPdfFileModel = new FrmPassword { Password = "" };//初始化pdf密码框
-                if (qPdfFileModel.ShowDialog() == DialogResult.OK)
+                FrmPassword frmPassword = new FrmPassword { Password = "" };//初始化pdf密码框
+                if (frmPassword.ShowDialog() == DialogResult.OK)
                 {
-                    pwd = qPdfFileModel.Password;
+                    pwd = frmPassword.Password;
                 }
             });
             return pwd;
@@ -1346,15 +1346,15 @@ namespace AldaDex.QTemplate
             {
                 // The dialog starts with the current password; closing it without OK changes
                 // nothing.
-                FrmPassword qPdfFileModel2 = new FrmPassword { Password = qPdfFileModel.SetPdfPassword };//初始化pdf密码框
-                if (qPdfFileModel2.ShowDialog() != DialogResult.OK)
+                FrmPassword frmPassword = new FrmPassword { Password = qPdfFileModel.SetPdfPassword };//初始化pdf密码框
+                if (frmPassword.ShowDialog() != DialogResult.OK)
                 {
                     return;
                 }
-                qPdfFileModel.SetPdfPassword = qPdfFileModel2.Password;
+                qPdfFileModel.SetPdfPassword = frmPassword.Password;
                 DSkinGridListCell.DSkinGridListRow.Tag = qPdfFileModel;
                 // Setting Cell.Value raises ValueChanged, which copies the text to the label.
-                Cell.Value = string.IsNullOrEmpty(qPdfFileModel2.Password) ? "设置密码" : "已设置密码";
+                Cell.Value = string.IsNullOrEmpty(frmPassword.Password) ? "设置密码" : "已设置密码";
 
                 // Page counts are recomputed only for files that need a password.
                 if (qPdfFileModel.IsNeedPassword)
