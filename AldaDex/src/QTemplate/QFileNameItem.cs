@@ -38,7 +38,7 @@ namespace AldaDex.QTemplate
         {
             // Recomputes the icon from the row model's file name and IsNeedPassword. Call this
             // after either one changes.
-            this.duiPictureBox1.BackgroundImage = GetFileExisType();
+            this.duiPictureBox1.BackgroundImage = GetFileIcon();
         }
         //设计器需要的Load方法
         protected override void OnLoad(EventArgs e)
@@ -52,7 +52,7 @@ namespace AldaDex.QTemplate
             {
                 this.duiLabel1.Text = Cell.Value.ToString();
                 this.duiLabel1.ToolTip = $"打开文件：{this.duiLabel1.Text}";
-                this.duiPictureBox1.BackgroundImage = GetFileExisType();
+                this.duiPictureBox1.BackgroundImage = GetFileIcon();
                 //设置列宽度，以单元格内容计算
                 this.Width = Cell.ContentSize.Width;//当前滚动列的根据内容动态计算
                                                     //加密文件 设置背景颜色
@@ -96,7 +96,7 @@ namespace AldaDex.QTemplate
         /// 根据文件名获取文件图片图标
         /// </summary>
         /// <returns></returns>
-        public System.Drawing.Image GetFileExisType()
+        public System.Drawing.Image GetFileIcon()
         {
             // Returns null, meaning no icon, when the row has no file model or the extension is
             // not listed.
