@@ -110,12 +110,12 @@ namespace AldaDex.QTemplate
                             {
                                 item.PageCase = frmPage.PageCase;
                                 Cell.DSkinGridListRow.Tag = item;
-                                var lse = $"已选择：【{frmPage.GetCaseInfo(item.PageCase)}】（共{item.PageCase.Length}页）";
+                                var selectedTip = $"已选择：【{frmPage.GetCaseInfo(item.PageCase)}】（共{item.PageCase.Length}页）";
                                 // The tooltip reads "all selected" when the chosen page count
                                 // equals the document's page count. Otherwise it lists the chosen
                                 // pages. For example, choosing 3 of 10 pages shows the page list
                                 // with "共3页".
-                                this.duiButton1.ToolTip = item.PageCase.Length == item.PageCount ? "已选择全部" : lse;
+                                this.duiButton1.ToolTip = item.PageCase.Length == item.PageCount ? "已选择全部" : selectedTip;
                             }
                             frmPage.Close();
                             frmPage.Dispose();
