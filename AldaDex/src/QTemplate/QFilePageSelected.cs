@@ -73,15 +73,15 @@ namespace AldaDex.QTemplate
                 {
                     // The cell value is expected as "first-last", e.g. "3-8" fills the boxes with
                     // 3 and 8. Values of any other shape are ignored.
-                    String[] arr1 = this.Cell.Value.ToString().Split('-');
-                    if (arr1.Length == 2)
+                    String[] ends = this.Cell.Value.ToString().Split('-');
+                    if (ends.Length == 2)
                     {
                         // Invoke runs the update on the thread that owns the control and returns
                         // when it has finished. GetPageCase below therefore reads the new text.
                         this.Invoke(new MethodInvoker(() =>
                         {
-                            duiTextBox1.Text = arr1[0];
-                            duiTextBox2.Text = arr1[1];
+                            duiTextBox1.Text = ends[0];
+                            duiTextBox2.Text = ends[1];
                         }));
                         QFileModel model = this.DSkinGridListCell.DSkinGridListRow.Tag as QFileModel;
                         if(model != null) model.PageCase = GetPageCase();
