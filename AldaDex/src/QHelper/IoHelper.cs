@@ -27,7 +27,7 @@ namespace AldaDex.QHelper
                 outdr = tempdr + "(" + count + ")";
                 count++;
             }
-            DirectoryInfo dr = Directory.CreateDirectory(outdr);
+            Directory.CreateDirectory(outdr);
             return outdr;
         }
 

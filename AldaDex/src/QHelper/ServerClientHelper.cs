@@ -7,7 +7,6 @@ namespace AldaDex.QHelper
     {
         public static bool CheckServerClentExe()
         {
-            string dr = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\tx";
             Process[] myproc = Process.GetProcessesByName("FnClientService");
             if (myproc.Length == 0)
             {
