@@ -49,7 +49,6 @@ namespace AldaDex.QHelper
             {
                 ret.AppendFormat("{0:X2}", b);
             }
-            ret.ToString();
             return ret.ToString();
         }
 
@@ -82,7 +81,6 @@ namespace AldaDex.QHelper
                 CryptoStream cs = new CryptoStream(ms, des.CreateDecryptor(), CryptoStreamMode.Write);
                 cs.Write(inputByteArray, 0, inputByteArray.Length);
                 cs.FlushFinalBlock();
-                StringBuilder ret = new StringBuilder();
                 return System.Text.Encoding.UTF8.GetString(ms.ToArray());
             }
             catch
