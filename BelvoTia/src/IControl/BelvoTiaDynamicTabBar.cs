@@ -809,13 +809,13 @@ namespace BelvoTia.IControl
                 return;
             }
             //横平分
-            int perHeight = this.Width / Items.Count;
-            int perWidth = this.Height / Items.Count;
+            int perWidth = this.Width / Items.Count;
+            int perHeight = this.Height / Items.Count;
             if (Orientation == Orientation.Horizontal)
             {
                 for (int i = 0; i < Items.Count; i++)
                 {
-                    Items[i].Width = perHeight;
+                    Items[i].Width = perWidth;
                 }
             }
             //竖平分
@@ -823,7 +823,7 @@ namespace BelvoTia.IControl
             {
                 for (int i = 0; i < Items.Count; i++)
                 {
-                    Items[i].Height = perWidth;
+                    Items[i].Height = perHeight;
                 }
             }
 
