@@ -13,8 +13,8 @@ namespace BelvoTia.IControl
         {
             // Width is the estimated text width plus 10 px padding on each side, matching the
             // text's x offset of 10; the height is fixed at 37 whatever the font.
-            int num1 = GetLength(text, this.Font);
-            base.Size = new Size(num1 + 20, 37);
+            int textWidth = GetLength(text, this.Font);
+            base.Size = new Size(textWidth + 20, 37);
             this.BackColor = Color.Transparent;
             // Centres the bubble horizontally on point, and puts the arrow tip (y = 0) at point.Y.
             base.Left = point.X - (base.Size.Width / 2);
