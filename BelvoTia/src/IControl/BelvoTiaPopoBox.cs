@@ -40,12 +40,12 @@ namespace BelvoTia.IControl
             // Anti-aliasing is switched off so the white fill and the widening one-pixel rows (y =
             // 3 to 7) cover the arrow's inside with hard pixels and no blended seam.
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.Default;
-            e.Graphics.FillRectangle(Brushes.White, 3f, 8f, (float)(base.Width - 6), (float)(base.Height - 11));
-            e.Graphics.DrawLine(new Pen(Brushes.White), (float)(base.Width / 2), 3f, (float)(base.Width / 2), 3f);
-            e.Graphics.DrawLine(new Pen(Brushes.White), (float)((base.Width / 2) - 1), 4f, (float)((base.Width / 2) + 1), 4f);
-            e.Graphics.DrawLine(new Pen(Brushes.White), (float)((base.Width / 2) - 2), 5f, (float)((base.Width / 2) + 2), 5f);
-            e.Graphics.DrawLine(new Pen(Brushes.White), (float)((base.Width / 2) - 3), 6f, (float)((base.Width / 2) + 3), 6f);
-            e.Graphics.DrawLine(new Pen(Brushes.White), (float)((base.Width / 2) - 4), 7f, (float)((base.Width / 2) + 4), 7f);
+            e.Graphics.FillRectangle(Brushes.White, 3f, 8f, base.Width - 6, base.Height - 11);
+            e.Graphics.DrawLine(new Pen(Brushes.White), base.Width / 2, 3f, base.Width / 2, 3f);
+            e.Graphics.DrawLine(new Pen(Brushes.White), (base.Width / 2) - 1, 4f, (base.Width / 2) + 1, 4f);
+            e.Graphics.DrawLine(new Pen(Brushes.White), (base.Width / 2) - 2, 5f, (base.Width / 2) + 2, 5f);
+            e.Graphics.DrawLine(new Pen(Brushes.White), (base.Width / 2) - 3, 6f, (base.Width / 2) + 3, 6f);
+            e.Graphics.DrawLine(new Pen(Brushes.White), (base.Width / 2) - 4, 7f, (base.Width / 2) + 4, 7f);
 
             e.Graphics.DrawString(text, this.Font, Brushes.Black, 10, 15);
             base.OnPaint(e);
