@@ -35,7 +35,7 @@ namespace BelvoTia.IControl
         {
             base.OnCreateControl();
             InnerScrollBar.Fillet = true;
-            ((DuiBaseControl)InnerScrollBar).BackColor = System.Drawing.Color.Transparent;
+            InnerScrollBar.BackColor = System.Drawing.Color.Transparent;
             InnerScrollBar.ScrollBarNormalColor = System.Drawing.Color.Transparent;
             InnerScrollBar.ShowArrow = false;
             ContainerAutoSize = false;
