@@ -63,7 +63,7 @@ namespace BelvoTia.IControl
 
             // Reference comparison, so a repeated click only counts when the exact same cell
             // object is hit again.
-            if ((object)SelectedCell == (object)currentCell)
+            if (SelectedCell == currentCell)
             {
                 // Only text box cells are edited on a second click; other cell kinds keep their
                 // transparent background.
