@@ -67,11 +67,11 @@ namespace BelvoTia.IControl
             {
                 // Only text box cells are edited on a second click; other cell kinds keep their
                 // transparent background.
-                GridCellTextBoxTemplate textNum = SelectedCell.CellControl as GridCellTextBoxTemplate;
-                if (textNum != null)
+                GridCellTextBoxTemplate textCell = SelectedCell.CellControl as GridCellTextBoxTemplate;
+                if (textCell != null)
                 {
-                    textNum.CellTextBox.Enabled = true;
-                    textNum.CellTextBox.Focus();
+                    textCell.CellTextBox.Enabled = true;
+                    textCell.CellTextBox.Focus();
                     SelectedCell.CellControl.BackColor = System.Drawing.Color.Transparent;
                 }
             }
