@@ -63,15 +63,15 @@ namespace BelvoTia.IControl
 
             // Reference comparison, so a repeated click only counts when the exact same cell
             // object is hit again.
-            if ((object)SelectedCell == (object)currentCell)
+            if (SelectedCell == currentCell)
             {
                 // Only text box cells are edited on a second click; other cell kinds keep their
                 // transparent background.
-                GridCellTextBoxTemplate textNum = SelectedCell.CellControl as GridCellTextBoxTemplate;
-                if (textNum != null)
+                GridCellTextBoxTemplate textCell = SelectedCell.CellControl as GridCellTextBoxTemplate;
+                if (textCell != null)
                 {
-                    textNum.CellTextBox.Enabled = true;
-                    textNum.CellTextBox.Focus();
+                    textCell.CellTextBox.Enabled = true;
+                    textCell.CellTextBox.Focus();
                     SelectedCell.CellControl.BackColor = System.Drawing.Color.Transparent;
                 }
             }
