@@ -100,7 +100,7 @@ namespace BelvoTia.IControl
             this.duiButton1.Size = new System.Drawing.Size(28, 18);
             this.duiButton1.Text = "99";
             this.duiButton1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.duiButton1.TextEffect = ((DSkin.DirectUI.TextEffects)(3));
+            this.duiButton1.TextEffect = ((DSkin.DirectUI.TextEffects)((DSkin.DirectUI.TextEffects.TextAntialias | DSkin.DirectUI.TextEffects.TextClearType)));
             this.duiButton1.MouseClick += new System.EventHandler<DSkin.DirectUI.DuiMouseEventArgs>(this.duiButton1_MouseClick);
             // 
             // MenuList
