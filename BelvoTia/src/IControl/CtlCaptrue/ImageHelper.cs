@@ -22,8 +22,8 @@ namespace BelvoTia.IControl.CtlCaptrue
             //锁定图像
             BitmapData data = imgRes.LockBits(new Rectangle(Point.Empty, imgRes.Size), ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);
             //声明读取位置
-            int posScan = 0, posDst = 0;
-            int pos_dst = 0;
+            int posScan = 0, posGreen = 0;
+            int posRed = 0;
             //声明获取图像属性容器
             int R = 0, G = 0, B = 0;
             //复制图像参数
@@ -49,26 +49,26 @@ namespace BelvoTia.IControl.CtlCaptrue
                             // R order. Rows are Stride bytes apart because of padding. For
                             // example, i=2, j=5 and Stride 300 give offset 615.
                             posScan = i * data.Stride + j * 3;
-                            posDst = posScan + 1;
-                            pos_dst = posScan + 2;
+                            posGreen = posScan + 1;
+                            posRed = posScan + 2;
                             // The int sums cannot overflow at the documented maximum size:
                             // 100*100*255 is about 2.55 million.
                             B += pix[posScan];
-                            G += pix[posDst];
-                            R += pix[pos_dst];
+                            G += pix[posGreen];
+                            R += pix[posRed];
                             level++;
                         }
                     for (int j = x; j < ((x + width <= w) ? x + width : w); j++)
                         for (int i = y; i < ((y + width <= h) ? y + width : h); i++)
                         {
                             posScan = i * data.Stride + j * 3;
-                            posDst = posScan + 1;
-                            pos_dst = posScan + 2;
+                            posGreen = posScan + 1;
+                            posRed = posScan + 2;
                             // Integer division truncates. The result is at most 255, so the byte
                             // cast never wraps.
                             pix[posScan] = (byte)(B / level);
-                            pix[posDst] = (byte)(G / level);
-                            pix[pos_dst] = (byte)(R / level);
+                            pix[posGreen] = (byte)(G / level);
+                            pix[posRed] = (byte)(R / level);
                         }
                 }
             }
