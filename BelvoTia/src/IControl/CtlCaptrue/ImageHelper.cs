@@ -18,7 +18,7 @@ namespace BelvoTia.IControl.CtlCaptrue
         public static System.Drawing.Image Mosaic(System.Drawing.Image imgSrc, int width)
         {
             //克隆图像
-            Bitmap imgRes = (Bitmap)((Bitmap)imgSrc).Clone(new Rectangle(Point.Empty, imgSrc.Size), imgSrc.PixelFormat);
+            Bitmap imgRes = ((Bitmap)imgSrc).Clone(new Rectangle(Point.Empty, imgSrc.Size), imgSrc.PixelFormat);
             //锁定图像
             BitmapData data = imgRes.LockBits(new Rectangle(Point.Empty, imgRes.Size), ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);
             //声明读取位置
