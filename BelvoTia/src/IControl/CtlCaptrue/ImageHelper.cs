@@ -28,8 +28,8 @@ namespace BelvoTia.IControl.CtlCaptrue
             int R = 0, G = 0, B = 0;
             //复制图像参数
             byte[] pix = new byte[data.Height * data.Stride];
-            // The whole locked buffer, stride padding included, is copied out. Line 67 must write
-            // it back before UnlockBits, or the edits are lost.
+            // The whole locked buffer, stride padding included, is copied out. The copy after the
+            // loops must write it back before UnlockBits, or the edits are lost.
             Marshal.Copy(data.Scan0, pix, 0, pix.Length);
             //为图片添加马赛克特效
             int level = 0;
