@@ -117,10 +117,10 @@ namespace BelvoTia.IHelper
 
                 // Copying into a new Bitmap detaches the result from the memory stream used for
                 // decoding. Returns null on any failure.
-                Bitmap map1 = new Bitmap(sourPhoto);
+                Bitmap bitmap = new Bitmap(sourPhoto);
                 sourPhoto.Dispose();
 
-                return map1;
+                return bitmap;
             }
             catch
             {
