@@ -77,8 +77,8 @@ namespace BelvoTia.IControl
             LblMarkName.Left = PicHead.Width + PicHead.Left + 4;
             LblPersonalMsg.Left = PicHead.Width + PicHead.Left + 4;
 
-            this.LblMarkName.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
-            this.LblPersonalMsg.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
+            this.LblMarkName.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            this.LblPersonalMsg.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 
             this.LblMsgTime.Dock = DockStyle.Right;
             this.LblMsgTime.Visible = false;
