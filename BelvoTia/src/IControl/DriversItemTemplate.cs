@@ -43,7 +43,7 @@ namespace BelvoTia.IControl
                 // selection look.
                 if (!this.IsSelected)
                 {
-                    this.BackColor = Color.FromArgb(0xe5, 0xf3, 0xfb);
+                    this.BackColor = Color.FromArgb(229, 243, 251);
                 }
             };
             base.MouseLeave += (sender, e) =>
@@ -73,7 +73,7 @@ namespace BelvoTia.IControl
             this.LblInfo = new DuiLabel();
             this.PicIco.AutoSize = false;
             this.PicIco.BackgroundImageLayout = ImageLayout.Center;
-            this.PicIco.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
+            this.PicIco.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.PicIco.Image = (Image)resources.GetObject("PicIco.Image");
             this.PicIco.Images = new Image[] { (Image)resources.GetObject("PicIco.Images") };
             this.PicIco.Location = new Point(7, 6);
@@ -82,42 +82,42 @@ namespace BelvoTia.IControl
             this.PicIco.SizeMode = PictureBoxSizeMode.Zoom;
             this.LblName.AutoSize = true;
             this.LblName.DesignModeCanResize = false;
-            this.LblName.Font = new Font("微软雅黑", 9f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
-            this.LblName.Location = new Point(0x3d, 2);
+            this.LblName.Font = new Font("微软雅黑", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
+            this.LblName.Location = new Point(61, 2);
             this.LblName.Name = "LblName";
-            this.LblName.Size = new Size(0x36, 0x12);
+            this.LblName.Size = new Size(54, 18);
             this.LblName.Text = "本地磁盘";
             this.LblName.TextRenderMode = TextRenderingHint.ClearTypeGridFit;
             this.PbSize.BackColor = Color.FromArgb(230, 230, 230);
-            this.PbSize.Borders.AllColor = Color.FromArgb(0xbc, 0xbc, 0xbc);
-            this.PbSize.Borders.BottomColor = Color.FromArgb(0xbc, 0xbc, 0xbc);
-            this.PbSize.Borders.LeftColor = Color.FromArgb(0xbc, 0xbc, 0xbc);
-            this.PbSize.Borders.RightColor = Color.FromArgb(0xbc, 0xbc, 0xbc);
-            this.PbSize.Borders.TopColor = Color.FromArgb(0xbc, 0xbc, 0xbc);
+            this.PbSize.Borders.AllColor = Color.FromArgb(188, 188, 188);
+            this.PbSize.Borders.BottomColor = Color.FromArgb(188, 188, 188);
+            this.PbSize.Borders.LeftColor = Color.FromArgb(188, 188, 188);
+            this.PbSize.Borders.RightColor = Color.FromArgb(188, 188, 188);
+            this.PbSize.Borders.TopColor = Color.FromArgb(188, 188, 188);
             this.PbSize.DesignModeCanResize = false;
-            this.PbSize.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
-            this.PbSize.ForeColors = new Color[] { Color.FromArgb(0x26, 160, 0xda) };
+            this.PbSize.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
+            this.PbSize.ForeColors = new Color[] { Color.FromArgb(38, 160, 218) };
             this.PbSize.ForeColorsAngle = 90f;
-            this.PbSize.Location = new Point(0x3d, 0x14);
+            this.PbSize.Location = new Point(61, 20);
             this.PbSize.Name = "PbSize";
-            this.PbSize.Size = new Size(0x48, 0x10);
+            this.PbSize.Size = new Size(72, 16);
             this.PbSize.Text = "50%";
             this.PbSize.Value = 50;
             this.LblInfo.AutoSize = true;
             this.LblInfo.DesignModeCanResize = false;
-            this.LblInfo.Font = new Font("微软雅黑", 9f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
+            this.LblInfo.Font = new Font("微软雅黑", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.LblInfo.ForeColor = Color.Gray;
-            this.LblInfo.Location = new Point(0x4b, 0x27);
+            this.LblInfo.Location = new Point(75, 39);
             this.LblInfo.Name = "LblInfo";
-            this.LblInfo.Size = new Size(0x92, 0x12);
+            this.LblInfo.Size = new Size(146, 18);
             this.LblInfo.Text = "100 GB 可用，共 200 GB";
             this.LblInfo.TextRenderMode = TextRenderingHint.ClearTypeGridFit;
             this.BackColor = Color.White;
-            base.Borders.AllColor = Color.FromArgb(0x26, 160, 0xda);
-            base.Borders.BottomColor = Color.FromArgb(0x26, 160, 0xda);
-            base.Borders.LeftColor = Color.FromArgb(0x26, 160, 0xda);
-            base.Borders.RightColor = Color.FromArgb(0x26, 160, 0xda);
-            base.Borders.TopColor = Color.FromArgb(0x26, 160, 0xda);
+            base.Borders.AllColor = Color.FromArgb(38, 160, 218);
+            base.Borders.BottomColor = Color.FromArgb(38, 160, 218);
+            base.Borders.LeftColor = Color.FromArgb(38, 160, 218);
+            base.Borders.RightColor = Color.FromArgb(38, 160, 218);
+            base.Borders.TopColor = Color.FromArgb(38, 160, 218);
             base.Controls.AddRange(new DuiBaseControl[] { this.PicIco, this.LblName, this.PbSize, this.LblInfo });
             this.Size = new Size(250, 60);
         }
@@ -194,7 +194,7 @@ namespace BelvoTia.IControl
                 }
                 else
                 {
-                    this.BackColor = Color.FromArgb(0xcb, 0xe8, 0xff);
+                    this.BackColor = Color.FromArgb(203, 232, 255);
                     base.Borders.AllWidth = 1;
                 }
             }

@@ -40,7 +40,7 @@ namespace BelvoTia.IControl
                 {
                     // Alpha 50 white lightens whatever is drawn behind; alpha 0 in the other
                     // branches makes the entry fully transparent.
-                    this.BackColor = Color.FromArgb(50, 0xff, 0xff, 0xff);
+                    this.BackColor = Color.FromArgb(50, 255, 255, 255);
                     base.Borders.LeftWidth = 6;
                     base.Borders.TopWidth = 1;
                     base.Borders.BottomWidth = 1;
@@ -50,7 +50,7 @@ namespace BelvoTia.IControl
             {
                 if (!this.IsSelected)
                 {
-                    this.BackColor = Color.FromArgb(0, 0xff, 0xff, 0xff);
+                    this.BackColor = Color.FromArgb(0, 255, 255, 255);
                     base.Borders.LeftWidth = 0;
                     base.Borders.TopWidth = 0;
                     base.Borders.BottomWidth = 0;
@@ -75,29 +75,29 @@ namespace BelvoTia.IControl
             this.duiPictureBox1.AutoSize = false;
             this.duiPictureBox1.BackgroundImage = (Image)resources.GetObject("duiPictureBox1.BackgroundImage");
             this.duiPictureBox1.BackgroundImageLayout = ImageLayout.Center;
-            this.duiPictureBox1.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
+            this.duiPictureBox1.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.duiPictureBox1.Images = null;
-            this.duiPictureBox1.Location = new Point(0x1b, 6);
+            this.duiPictureBox1.Location = new Point(27, 6);
             this.duiPictureBox1.Name = "duiPictureBox1";
-            this.duiPictureBox1.Size = new Size(0x25, 0x21);
+            this.duiPictureBox1.Size = new Size(37, 33);
             this.duiPictureBox1.SizeMode = PictureBoxSizeMode.Normal;
             this.duiLabel1.AutoSize = true;
             this.duiLabel1.DesignModeCanResize = false;
             this.duiLabel1.Font = new Font("微软雅黑", 10f);
             this.duiLabel1.ForeColor = Color.White;
-            this.duiLabel1.Location = new Point(0x41, 14);
+            this.duiLabel1.Location = new Point(65, 14);
             this.duiLabel1.Name = "duiLabel1";
-            this.duiLabel1.Size = new Size(0x52, 20);
+            this.duiLabel1.Size = new Size(82, 20);
             this.duiLabel1.Text = "Dui设计模式";
             this.duiLabel1.TextRenderMode = TextRenderingHint.ClearTypeGridFit;
-            base.Borders.BottomColor = Color.FromArgb(0x49, 0x75, 0xa5);
-            base.Borders.LeftColor = Color.FromArgb(0x9f, 0xe8, 0x6e);
+            base.Borders.BottomColor = Color.FromArgb(73, 117, 165);
+            base.Borders.LeftColor = Color.FromArgb(159, 232, 110);
             base.Borders.LeftWidth = 6;
-            base.Borders.TopColor = Color.FromArgb(0x49, 0x75, 0xa5);
+            base.Borders.TopColor = Color.FromArgb(73, 117, 165);
             base.Controls.AddRange(new DuiBaseControl[] { this.duiPictureBox1, this.duiLabel1 });
-            this.Font = new Font("微软雅黑", 12f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
+            this.Font = new Font("微软雅黑", 12f, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.ForeColor = Color.White;
-            this.Size = new Size(0xb6, 0x2b);
+            this.Size = new Size(182, 43);
             this.Text = "菜单";
         }
 
@@ -114,14 +114,14 @@ namespace BelvoTia.IControl
                 this._isSelected = value;
                 if (!this._isSelected)
                 {
-                    this.BackColor = Color.FromArgb(0, 0xff, 0xff, 0xff);
+                    this.BackColor = Color.FromArgb(0, 255, 255, 255);
                     base.Borders.LeftWidth = 0;
                     base.Borders.TopWidth = 0;
                     base.Borders.BottomWidth = 0;
                 }
                 else
                 {
-                    this.BackColor = Color.FromArgb(50, 0xff, 0xff, 0xff);
+                    this.BackColor = Color.FromArgb(50, 255, 255, 255);
                     base.Borders.LeftWidth = 6;
                     base.Borders.TopWidth = 1;
                     base.Borders.BottomWidth = 1;
