@@ -18,18 +18,18 @@ namespace BelvoTia.IControl.CtlCaptrue
         public static System.Drawing.Image Mosaic(System.Drawing.Image imgSrc, int width)
         {
             //克隆图像
-            Bitmap imgRes = (Bitmap)((Bitmap)imgSrc).Clone(new Rectangle(Point.Empty, imgSrc.Size), imgSrc.PixelFormat);
+            Bitmap imgRes = ((Bitmap)imgSrc).Clone(new Rectangle(Point.Empty, imgSrc.Size), imgSrc.PixelFormat);
             //锁定图像
             BitmapData data = imgRes.LockBits(new Rectangle(Point.Empty, imgRes.Size), ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);
             //声明读取位置
-            int posScan = 0, posDst = 0;
-            int pos_dst = 0;
+            int posScan = 0, posGreen = 0;
+            int posRed = 0;
             //声明获取图像属性容器
             int R = 0, G = 0, B = 0;
             //复制图像参数
             byte[] pix = new byte[data.Height * data.Stride];
-            // The whole locked buffer, stride padding included, is copied out. Line 67 must write
-            // it back before UnlockBits, or the edits are lost.
+            // The whole locked buffer, stride padding included, is copied out. The copy after the
+            // loops must write it back before UnlockBits, or the edits are lost.
             Marshal.Copy(data.Scan0, pix, 0, pix.Length);
             //为图片添加马赛克特效
             int level = 0;
@@ -49,26 +49,26 @@ namespace BelvoTia.IControl.CtlCaptrue
                             // R order. Rows are Stride bytes apart because of padding. For
                             // example, i=2, j=5 and Stride 300 give offset 615.
                             posScan = i * data.Stride + j * 3;
-                            posDst = posScan + 1;
-                            pos_dst = posScan + 2;
+                            posGreen = posScan + 1;
+                            posRed = posScan + 2;
                             // The int sums cannot overflow at the documented maximum size:
                             // 100*100*255 is about 2.55 million.
                             B += pix[posScan];
-                            G += pix[posDst];
-                            R += pix[pos_dst];
+                            G += pix[posGreen];
+                            R += pix[posRed];
                             level++;
                         }
                     for (int j = x; j < ((x + width <= w) ? x + width : w); j++)
                         for (int i = y; i < ((y + width <= h) ? y + width : h); i++)
                         {
                             posScan = i * data.Stride + j * 3;
-                            posDst = posScan + 1;
-                            pos_dst = posScan + 2;
+                            posGreen = posScan + 1;
+                            posRed = posScan + 2;
                             // Integer division truncates. The result is at most 255, so the byte
                             // cast never wraps.
                             pix[posScan] = (byte)(B / level);
-                            pix[posDst] = (byte)(G / level);
-                            pix[pos_dst] = (byte)(R / level);
+                            pix[posGreen] = (byte)(G / level);
+                            pix[posRed] = (byte)(R / level);
                         }
                 }
             }
