@@ -174,15 +174,15 @@ namespace AldaDex.FrmPart
 
         private void LblLogin_Click(object sender, EventArgs e)
         {
-            this.LblRegister.ForeColor = Color.FromArgb(0x33, 0x33, 0x33);
-            this.LblLogin.ForeColor = Color.FromArgb(0, 0xa3, 0xea);
+            this.LblRegister.ForeColor = Color.FromArgb(51, 51, 51);
+            this.LblLogin.ForeColor = Color.FromArgb(0, 163, 234);
             this.belvoTiaTabControl1.SelectedIndex = 0;
         }
 
         private void LblRegister_Click(object sender, EventArgs e)
         {
-            this.LblLogin.ForeColor = Color.FromArgb(0x33, 0x33, 0x33);
-            this.LblRegister.ForeColor = Color.FromArgb(0, 0xa3, 0xea);
+            this.LblLogin.ForeColor = Color.FromArgb(51, 51, 51);
+            this.LblRegister.ForeColor = Color.FromArgb(0, 163, 234);
             this.belvoTiaTabControl1.SelectedIndex = 1;
         }
 
@@ -251,8 +251,8 @@ namespace AldaDex.FrmPart
                 if (reply.ToUpper() == "SUEESS" || reply.ToUpper() == "SUCCESS")
                 {
                     BelvoTiaMessageBox.Show("注册成功", string.Format("用户【{0}】注册成功！", this.TxtRegUserName.Text.Trim()), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, null);
-                    this.LblRegister.ForeColor = Color.FromArgb(0x33, 0x33, 0x33);
-                    this.LblLogin.ForeColor = Color.FromArgb(0, 0xa3, 0xea);
+                    this.LblRegister.ForeColor = Color.FromArgb(51, 51, 51);
+                    this.LblLogin.ForeColor = Color.FromArgb(0, 163, 234);
                     this.belvoTiaTabControl1.SelectedIndex = 0;
                     this.TxtUserName.Text = this.TxtRegUserName.Text.Trim();
                     this.TxtPassword.Text = this.TxtRegPassword.Text;
