@@ -30,12 +30,12 @@ namespace BelvoTia.IControl
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             // The three nested outlines step from alpha 20 to 60 to opaque, giving a soft edge;
             // the arrow strokes below use the same three alphas, with the apex at y = 0, 1 and 2.
-            e.Graphics.DrawRectangle(new Pen(Color.FromArgb(20, 0x5a, 130, 150), 1f), 0, 5, base.Width - 1, base.Height - 6);
-            e.Graphics.DrawRectangle(new Pen(Color.FromArgb(60, 0x5a, 130, 150), 1f), 1, 6, base.Width - 3, base.Height - 8);
-            e.Graphics.DrawRectangle(new Pen(Color.FromArgb(0x5a, 130, 150), 1f), 2, 7, base.Width - 5, base.Height - 10);
-            e.Graphics.DrawLines(new Pen(Color.FromArgb(20, 0x5a, 130, 150), 1f), new Point[] { new Point((base.Width / 2) - 5, 5), new Point(base.Width / 2, 0), new Point((base.Width / 2) + 5, 5) });
-            e.Graphics.DrawLines(new Pen(Color.FromArgb(60, 0x5a, 130, 150), 1f), new Point[] { new Point((base.Width / 2) - 5, 6), new Point(base.Width / 2, 1), new Point((base.Width / 2) + 5, 6) });
-            e.Graphics.DrawLines(new Pen(Color.FromArgb(0x5a, 130, 150), 1f), new Point[] { new Point((base.Width / 2) - 5, 7), new Point(base.Width / 2, 2), new Point((base.Width / 2) + 5, 7) });
+            e.Graphics.DrawRectangle(new Pen(Color.FromArgb(20, 90, 130, 150), 1f), 0, 5, base.Width - 1, base.Height - 6);
+            e.Graphics.DrawRectangle(new Pen(Color.FromArgb(60, 90, 130, 150), 1f), 1, 6, base.Width - 3, base.Height - 8);
+            e.Graphics.DrawRectangle(new Pen(Color.FromArgb(90, 130, 150), 1f), 2, 7, base.Width - 5, base.Height - 10);
+            e.Graphics.DrawLines(new Pen(Color.FromArgb(20, 90, 130, 150), 1f), new Point[] { new Point((base.Width / 2) - 5, 5), new Point(base.Width / 2, 0), new Point((base.Width / 2) + 5, 5) });
+            e.Graphics.DrawLines(new Pen(Color.FromArgb(60, 90, 130, 150), 1f), new Point[] { new Point((base.Width / 2) - 5, 6), new Point(base.Width / 2, 1), new Point((base.Width / 2) + 5, 6) });
+            e.Graphics.DrawLines(new Pen(Color.FromArgb(90, 130, 150), 1f), new Point[] { new Point((base.Width / 2) - 5, 7), new Point(base.Width / 2, 2), new Point((base.Width / 2) + 5, 7) });
 
             // Anti-aliasing is switched off so the white fill and the widening one-pixel rows (y =
             // 3 to 7) cover the arrow's inside with hard pixels and no blended seam.
