@@ -266,7 +266,7 @@ namespace AldaDex.FrmPart
             _isShowErrorPwd = false;
             // The queue count starts at 3 for each run and is raised by one for every row skipped
             // in the loop below.
-            QueueManager.PdfQueueCount = 3;
+            QueueManager.PdfQueueCount = QueueManager.MaxQueueCount;
          
             for (int i = 0; i < GridFileList.Rows.Count; i++)
             {
