@@ -101,19 +101,18 @@ namespace AldaDex.FrmPart
         private void BtnBrowse_Click(object sender, EventArgs e)
         {
 
-            using FolderBrowserDialog openFifo = new FolderBrowserDialog();
-            openFifo.Description = "请选择PDF文件输出的文件夹";
+            using FolderBrowserDialog folderDialog = new FolderBrowserDialog();
+            folderDialog.Description = "请选择PDF文件输出的文件夹";
             // The dialog opens at the last saved output folder.
-            openFifo.SelectedPath = SystemConfigHelper.SystemConfig.CustomFolderPath;
-            DialogResult s = openFifo.ShowDialog();
-            if (s == DialogResult.OK)
+            folderDialog.SelectedPath = SystemConfigHelper.SystemConfig.CustomFolderPath;
+            if (folderDialog.ShowDialog() == DialogResult.OK)
             {
                 // An empty selection leaves both the text box and the saved config unchanged.
-                if (string.IsNullOrEmpty(openFifo.SelectedPath))
+                if (string.IsNullOrEmpty(folderDialog.SelectedPath))
                 {
                     return;
                 }
-                TxtDirectoryPath.Text = openFifo.SelectedPath;
+                TxtDirectoryPath.Text = folderDialog.SelectedPath;
                 ChangedFileModelInfo();
 
                 //记录上一次选择的文件夹
