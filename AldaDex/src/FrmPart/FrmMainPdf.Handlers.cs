@@ -128,9 +128,9 @@ namespace AldaDex.FrmPart
 
             for (int i = 0; i < GridFileList.Rows.Count; i++)
             {
-                var dataGridViewRow = GridFileList.Rows[i];
-                QFileModel textModel = dataGridViewRow.Tag as QFileModel;
-                dataGridViewRow.Tag = textModel;
+                var row = GridFileList.Rows[i];
+                QFileModel model = row.Tag as QFileModel;
+                row.Tag = model;
             }
         }
         /// <summary>
