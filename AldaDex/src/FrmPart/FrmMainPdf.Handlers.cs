@@ -76,8 +76,8 @@ namespace AldaDex.FrmPart
             {
                 // Text after the last '.', upper-cased, so "a.b.Pdf" gives "PDF". Only PDF files
                 // are added; other dropped files are ignored.
-                string hzm = o.ToString().Substring(o.ToString().LastIndexOf('.') + 1).ToUpper();
-                if (hzm.Equals("PDF"))
+                string fileType = o.ToString().Substring(o.ToString().LastIndexOf('.') + 1).ToUpper();
+                if (fileType.Equals("PDF"))
                 {
                    AddPdfFile(o.ToString());
                 }
