@@ -526,10 +526,9 @@ namespace AldaDex.FrmPart
                             {
                                 Thread.Sleep(100);
                                 // The row that was started is watched, whatever is selected since.
-                                QFileModel fmodel = model;
-                                if (fmodel != null)
+                                if (model != null)
                                 {
-                                    isEnd = fmodel.ChangedState != ChangedState.Changing;
+                                    isEnd = model.ChangedState != ChangedState.Changing;
                                 }
                                 else
                                 {
