@@ -300,7 +300,7 @@ namespace AldaDex.FrmPart
 
             //文件状态
             row.Cells.Add(new DSkinGridListCell() { Value = "开始", Template = typeof(QFileStateItem) });
-            (row.Cells[row.Cells.Count - 1].CellControl as QFileStateItem).Tag = model;
+            row.Cells[row.Cells.Count - 1].CellControl.Tag = model;
 
             //操作--打开文件
             row.Cells.Add(new DSkinGridListCell() { Value = "打开", Template = typeof(QFileControlItem) });
