@@ -76,8 +76,8 @@ namespace AldaDex.FrmPart
             {
                 // Text after the last '.', upper-cased, so "a.b.Pdf" gives "PDF". Only PDF files
                 // are added; other dropped files are ignored.
-                string hzm = o.ToString().Substring(o.ToString().LastIndexOf('.') + 1).ToUpper();
-                if (hzm.Equals("PDF"))
+                string fileType = o.ToString().Substring(o.ToString().LastIndexOf('.') + 1).ToUpper();
+                if (fileType.Equals("PDF"))
                 {
                    AddPdfFile(o.ToString());
                 }
@@ -101,19 +101,18 @@ namespace AldaDex.FrmPart
         private void BtnBrowse_Click(object sender, EventArgs e)
         {
 
-            using FolderBrowserDialog openFifo = new FolderBrowserDialog();
-            openFifo.Description = "请选择PDF文件输出的文件夹";
+            using FolderBrowserDialog folderDialog = new FolderBrowserDialog();
+            folderDialog.Description = "请选择PDF文件输出的文件夹";
             // The dialog opens at the last saved output folder.
-            openFifo.SelectedPath = SystemConfigHelper.SystemConfig.CustomFolderPath;
-            DialogResult s = openFifo.ShowDialog();
-            if (s == DialogResult.OK)
+            folderDialog.SelectedPath = SystemConfigHelper.SystemConfig.CustomFolderPath;
+            if (folderDialog.ShowDialog() == DialogResult.OK)
             {
                 // An empty selection leaves both the text box and the saved config unchanged.
-                if (string.IsNullOrEmpty(openFifo.SelectedPath))
+                if (string.IsNullOrEmpty(folderDialog.SelectedPath))
                 {
                     return;
                 }
-                TxtDirectoryPath.Text = openFifo.SelectedPath;
+                TxtDirectoryPath.Text = folderDialog.SelectedPath;
                 ChangedFileModelInfo();
 
                 //记录上一次选择的文件夹
@@ -129,9 +128,9 @@ namespace AldaDex.FrmPart
 
             for (int i = 0; i < GridFileList.Rows.Count; i++)
             {
-                var dataGridViewRow = GridFileList.Rows[i];
-                QFileModel textModel = dataGridViewRow.Tag as QFileModel;
-                dataGridViewRow.Tag = textModel;
+                var row = GridFileList.Rows[i];
+                QFileModel model = row.Tag as QFileModel;
+                row.Tag = model;
             }
         }
         /// <summary>
@@ -266,7 +265,7 @@ namespace AldaDex.FrmPart
             _isShowErrorPwd = false;
             // The queue count starts at 3 for each run and is raised by one for every row skipped
             // in the loop below.
-            QueueManager.PdfQueueCount = 3;
+            QueueManager.PdfQueueCount = QueueManager.MaxQueueCount;
          
             for (int i = 0; i < GridFileList.Rows.Count; i++)
             {
