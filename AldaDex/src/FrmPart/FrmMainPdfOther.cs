@@ -947,7 +947,7 @@ namespace AldaDex.FrmPart
             if (this.BtnStart.Text != "开始转换") return;
             BtnStart.Text = "转换中";
             //默认开启3队列
-            QueueManager.PdfToOhterQueueCount = 3;
+            QueueManager.PdfToOhterQueueCount = QueueManager.MaxQueueCount;
             var menuName = FindSelectedMenuCaption();
             if (menuName == "PDF合并")
             {
