@@ -136,13 +136,13 @@ namespace AldaDex.FrmPart
         /// <summary>
         /// 获取当前一级菜单所对应的文件类型
         /// </summary>
-        public FileExis GetFileExis(string fileExis)
+        public FileExis GetFileExis(string menuName)
         {
             
 
             // Keys are the first-level menu captions. For pictures with no format button checked,
             // the switch breaks out and the result is FileExis.None.
-            switch (fileExis.ToUpper())
+            switch (menuName.ToUpper())
             {
                     //word
                 case "文件转WORD":
