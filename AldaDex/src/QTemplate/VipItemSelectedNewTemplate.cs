@@ -186,42 +186,42 @@ namespace AldaDex.QTemplate
 		/// </summary>
 		public void GetRemark(string remark)
 		{
-			string[] array = remark.Replace("{", "").Replace("}", "").Split(',');
-			for (int i = 0; i < array.Length; i++)
+			string[] pairs = remark.Replace("{", "").Replace("}", "").Split(',');
+			for (int i = 0; i < pairs.Length; i++)
 			{
-				string[] array2 = array[i].Split(':');
-				if (array2.Length >= 2)
+				string[] keyValue = pairs[i].Split(':');
+				if (keyValue.Length >= 2)
 				{
 					// Re-splits at the first colon only, so a value such as "10:00" stays whole.
-					array2[0] = array[i].Substring(0, array[i].IndexOf(':'));
-					array2[1] = array[i].Substring(array[i].IndexOf(':') + 1);
-					if (array2[0].Replace("\"", "").ToLower() == "describe")
+					keyValue[0] = pairs[i].Substring(0, pairs[i].IndexOf(':'));
+					keyValue[1] = pairs[i].Substring(pairs[i].IndexOf(':') + 1);
+					if (keyValue[0].Replace("\"", "").ToLower() == "describe")
 					{
-						describe = array2[1].Replace("\"", "");
+						describe = keyValue[1].Replace("\"", "");
 					}
-					if (array2[0].Replace("\"", "").ToLower() == "opentime")
+					if (keyValue[0].Replace("\"", "").ToLower() == "opentime")
 					{
-						opentime = array2[1].Replace("\"", "");
+						opentime = keyValue[1].Replace("\"", "");
 					}
-					if (array2[0].Replace("\"", "").ToLower() == "authorize")
+					if (keyValue[0].Replace("\"", "").ToLower() == "authorize")
 					{
-						authorize = array2[1].Replace("\"", "");
+						authorize = keyValue[1].Replace("\"", "");
 					}
-					if (array2[0].Replace("\"", "").ToLower() == "wordlimit")
+					if (keyValue[0].Replace("\"", "").ToLower() == "wordlimit")
 					{
-						wordlimit = array2[1].Replace("\"", "");
+						wordlimit = keyValue[1].Replace("\"", "");
 					}
-					if (array2[0].Replace("\"", "").ToLower() == "convertlimit")
+					if (keyValue[0].Replace("\"", "").ToLower() == "convertlimit")
 					{
-						convertlimit = array2[1].Replace("\"", "");
+						convertlimit = keyValue[1].Replace("\"", "");
 					}
-					if (array2[0].Replace("\"", "").ToLower() == "support")
+					if (keyValue[0].Replace("\"", "").ToLower() == "support")
 					{
-						Support = array2[1].Replace("\"", "");
+						Support = keyValue[1].Replace("\"", "");
 					}
-					if (array2[0].Replace("\"", "").ToLower() == "recommend")
+					if (keyValue[0].Replace("\"", "").ToLower() == "recommend")
 					{
-						recommend = array2[1].Replace("\"", "");
+						recommend = keyValue[1].Replace("\"", "");
 					}
 				}
 			}
