@@ -99,7 +99,7 @@ namespace AldaDex.QTemplate
 					LblPcCount.Text = authorize;
 					LblRgCount.Text = Support;
 					LblCount.Text = convertlimit;
-					PicTuiJian.Visible = (recommend.ToLower().Equals("true") ? true : false);
+					PicTuiJian.Visible = recommend.ToLower().Equals("true");
 				}
 				else
 				{
