@@ -87,27 +87,27 @@ namespace AldaDex.FrmPart
             this.VipList.Orientation = Orientation.Horizontal;
             // The leading item has no plan model and acts as a fixed first column. ItemClick
             // ignores clicks on it.
-            VipItemSelectedNewTemplate vipItemSelectedNewTemplate = new VipItemSelectedNewTemplate();
-            vipItemSelectedNewTemplate.VipItemModel = null;
-            vipItemSelectedNewTemplate.Size = new Size(138, this.VipList.Height);
-            this.VipList.Items.Add(vipItemSelectedNewTemplate);
+            VipItemSelectedNewTemplate leadingItem = new VipItemSelectedNewTemplate();
+            leadingItem.VipItemModel = null;
+            leadingItem.Size = new Size(138, this.VipList.Height);
+            this.VipList.Items.Add(leadingItem);
             for (int i = 0; i < SystemConfigHelper.VilList.Count; i++)
             {
-                VipItemSelectedNewTemplate vipItemSelectedNewTemplate2 = new VipItemSelectedNewTemplate();
-                vipItemSelectedNewTemplate2.VipItemModel = SystemConfigHelper.VilList[i];
+                VipItemSelectedNewTemplate planItem = new VipItemSelectedNewTemplate();
+                planItem.VipItemModel = SystemConfigHelper.VilList[i];
                 // A plan whose recommend value is "true" (any case) starts selected. If several
                 // are, the last one sets the Tag and the price.
-                vipItemSelectedNewTemplate2.IsChecked = vipItemSelectedNewTemplate2.recommend.ToLower().Equals("true");
-                vipItemSelectedNewTemplate2.Margin = new Padding(0);
-                vipItemSelectedNewTemplate2.Size = new Size(138, this.VipList.Height);
-                vipItemSelectedNewTemplate2.IsLast = (i == SystemConfigHelper.VilList.Count - 1);
-                if (vipItemSelectedNewTemplate2.IsChecked)
+                planItem.IsChecked = planItem.recommend.ToLower().Equals("true");
+                planItem.Margin = new Padding(0);
+                planItem.Size = new Size(138, this.VipList.Height);
+                planItem.IsLast = (i == SystemConfigHelper.VilList.Count - 1);
+                if (planItem.IsChecked)
                 {
                     // BtnPay.Tag holds the selected plan for both payment buttons.
-                    this.BtnPay.Tag = vipItemSelectedNewTemplate2.VipItemModel;
-                    this.LblPrice.Text = vipItemSelectedNewTemplate2.VipItemModel.ProductPrice.ToString();
+                    this.BtnPay.Tag = planItem.VipItemModel;
+                    this.LblPrice.Text = planItem.VipItemModel.ProductPrice.ToString();
                 }
-                this.VipList.Items.Add(vipItemSelectedNewTemplate2);
+                this.VipList.Items.Add(planItem);
             }
             // One 138-px column per plan plus the leading item, plus 1 px. For example, 3 plans
             // give 4 * 138 + 1 = 553.
@@ -118,25 +118,25 @@ namespace AldaDex.FrmPart
 
         private void VipList_ItemClick(object sender, ItemClickEventArgs e)
         {
-            VipItemSelectedNewTemplate vipItemSelectedNewTemplate = e.Control as VipItemSelectedNewTemplate;
-            if (vipItemSelectedNewTemplate != null && vipItemSelectedNewTemplate.VipItemModel == null)
+            VipItemSelectedNewTemplate clickedItem = e.Control as VipItemSelectedNewTemplate;
+            if (clickedItem != null && clickedItem.VipItemModel == null)
             {
                 return;
             }
             for (int i = 0; i < this.VipList.Items.Count; i++)
             {
-                VipItemSelectedNewTemplate vipItemSelectedNewTemplate2 = this.VipList.Items[i] as VipItemSelectedNewTemplate;
-                if (vipItemSelectedNewTemplate2 != null)
+                VipItemSelectedNewTemplate item = this.VipList.Items[i] as VipItemSelectedNewTemplate;
+                if (item != null)
                 {
                     if (e.Control != this.VipList.Items[i])
                     {
-                        vipItemSelectedNewTemplate2.IsChecked = false;
+                        item.IsChecked = false;
                     }
                     else
                     {
-                        vipItemSelectedNewTemplate2.IsChecked = true;
-                        this.BtnPay.Tag = vipItemSelectedNewTemplate2.VipItemModel;
-                        this.LblPrice.Text = vipItemSelectedNewTemplate2.VipItemModel.ProductPrice.ToString();
+                        item.IsChecked = true;
+                        this.BtnPay.Tag = item.VipItemModel;
+                        this.LblPrice.Text = item.VipItemModel.ProductPrice.ToString();
                     }
                 }
             }
