@@ -314,27 +314,13 @@ namespace AldaDex.FrmPart
                 bool isOk = false;//检测所有任务处理完成
                 while (!isOk)
                 {
-                    // Assume finished; any row still Changing clears the flag, so the loop ends
-                    // only after one full pass finds none.
-                    isOk = true;
                     Thread.Sleep(100);
                     // The rows are read on the UI thread, so files dropped in or rows deleted
                     // meanwhile do not change the list under the loop. Once the form is gone,
                     // Invoke throws and the watcher ends.
                     try
                     {
-                        this.Invoke(new MethodInvoker(() =>
-                        {
-                            for (int i = 0; i < GridFileList.Rows.Count; i++)
-                            {
-                                QFileModel model = GridFileList.Rows[i].Tag as QFileModel;
-                                if (model.ChangedState == ChangedState.Changing)
-                                {
-                                    isOk = false;
-                                    break;
-                                }
-                            }
-                        }));
+                        this.Invoke(new MethodInvoker(() => isOk = CheckIsOk(false)));
                     }
                     catch (Exception)
                     {

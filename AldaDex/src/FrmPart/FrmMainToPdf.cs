@@ -145,25 +145,13 @@ namespace AldaDex.FrmPart
                 bool success = false;
                 while (!success)
                 {
-                    success = true;
                     System.Threading.Thread.Sleep(100);
                     // The rows are read on the UI thread, so files dropped in or rows deleted
                     // meanwhile do not change the list under the loop. Once the form is gone,
                     // Invoke throws and the watcher ends.
                     try
                     {
-                        this.Invoke(new MethodInvoker(() =>
-                        {
-                            for (int i = 0; i < GridFileList.Rows.Count; i++)
-                            {
-                                QFileModel qFile = GridFileList.Rows[i].Tag as QFileModel;
-                                if (qFile.ChangedState == ChangedState.Changing)
-                                {
-                                    success = false;
-                                    break;
-                                }
-                            }
-                        }));
+                        this.Invoke(new MethodInvoker(() => success = CheckIsOk(false)));
                     }
                     catch (Exception)
                     {
